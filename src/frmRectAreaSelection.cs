@@ -1,0 +1,1306 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+
+namespace ScreenRecorder
+{
+    public partial class frmRectAreaSelection : Form
+    {
+        Panel p = new Panel();
+
+        /// <summary>
+        /// True while the handles are shown and the panel draws its dashed outline. HideLabels
+        /// clears it for the length of a drag.
+        /// </summary>
+        private bool bShowRect;
+        /// <summary>
+        /// Set by every handle's MouseDown and cleared by its MouseUp. The MouseMove handlers
+        /// ignore movement while it is false, so hovering over a handle changes nothing.
+        /// </summary>
+        private bool bResizeProgress;
+
+        private Label lblBottomRight = new Label();
+        private Label lblTopRight = new Label();
+        private Label lblTopLeft = new Label();
+        private Label lblBottomLeft = new Label();
+        private Label lblBottom = new Label();
+        private Label lblRight = new Label();
+        private Label lblTop = new Label();
+        private Label lblLeft = new Label();
+        private Label lblCenter = new Label();
+
+        private Label lblLeftBorder = new Label();
+        private Label lblRightBorder = new Label();
+        private Label lblTopBorder = new Label();
+        private Label lblBottomBorder = new Label();
+
+        /// <summary>
+        /// Pointer position at mouse down, in the pressed handle's own coordinates.
+        /// </summary>
+        private Point pStartPoint = new Point();
+        /// <summary>
+        /// Snapshots taken at mouse down. The move handlers compute new bounds from these rather
+        /// than from the panel's current bounds.
+        /// </summary>
+        private Point pPanelStartPoint = new Point();
+        private Size pCurrentSize = new Size();
+
+        /// <summary>
+        /// Result of the selection: the rectangle's bounds after Save, and Rectangle.Empty after
+        /// Cancel or when the form closes any other way.
+        /// </summary>
+        public Rectangle oRectScreen = Rectangle.Empty;
+        public Bitmap oBitmapForWindow;
+
+        /// <summary>
+        /// Set true only by Save; Cancel sets it false.
+        /// </summary>
+        public bool bTakeScreenshot;
+
+        /// <summary>
+        /// When bShowRect is set, draws a 2-pixel red dashed outline (15 on, 15 off) along the
+        /// panel's edges. Otherwise fills the panel gray.
+        /// </summary>
+        private void p_Paint(object sender, PaintEventArgs e)
+        {
+            try
+            {
+                if (bShowRect == true)
+                {
+                    float[] dashValues = { 15, 15 };
+                    Pen blackPen = new Pen(Color.Red);
+                    blackPen.Width = 2;
+                    blackPen.DashStyle = DashStyle.Dash;
+                    blackPen.DashPattern = dashValues;
+                    e.Graphics.DrawLine(blackPen, 1, 1, (p.Width - 1), 0);
+                    e.Graphics.DrawLine(blackPen, 0, 0, 1, (p.Height - 1));
+                    e.Graphics.DrawLine(blackPen, (p.Width - 1), 1, (p.Width - 1), (p.Height - 1));
+                    e.Graphics.DrawLine(blackPen, 0, (p.Height - 1), (p.Width - 1), (p.Height - 1));
+                }
+                else
+                {
+                    e.Graphics.Clear(Color.Gray);   
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("p_Paint", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// Puts the overlay into dragging mode. The handles are hidden, the dashed outline is
+        /// turned off (the panel repaints gray), and the 1-pixel border labels are shown instead.
+        /// The borders track the rectangle through ResizeBorders on every move.
+        /// </summary>
+        private void HideLabels()
+        {
+            try
+            {
+                lblBottomRight.Visible = false;
+                lblTopRight.Visible = false;
+                lblTopLeft.Visible = false;
+                lblBottomLeft.Visible = false;
+                lblBottom.Visible = false;
+                lblRight.Visible = false;
+                lblTop.Visible = false;
+                lblLeft.Visible = false;
+                lblCenter.Visible = false;
+                bShowRect = false;
+                lblLeftBorder.Visible = true;
+                lblRightBorder.Visible = true;
+                lblTopBorder.Visible = true;
+                lblBottomBorder.Visible = true;
+                // Refresh repaints at once, so the dashed outline disappears at mouse down rather
+                // than at the next idle paint.
+                p.Refresh();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("HideLabels", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// Leaves dragging mode. Places the nine 8x8 handles on the rectangle's corners, edge
+        /// midpoints and center, lays out the borders, then repositions the action panel. Example:
+        /// rectangle at (0,0) 800x600: the bottom-right handle goes to (792,592) and the
+        /// bottom-middle handle to (396,592).
+        /// </summary>
+        private void ShowLabelsAndPosition()
+        {
+            try
+            {
+                    bShowRect = true;
+                    lblBottomRight.Left = p.Left + p.Width - 8;
+                    lblBottomRight.Top = p.Top + p.Height - 8;
+                    lblBottomRight.Visible = true;
+                    lblTopRight.Left = p.Left + p.Width - 8;
+                    lblTopRight.Top = p.Top;
+                    lblTopRight.Visible = true;
+                    lblTopLeft.Left = p.Left;
+                    lblTopLeft.Top = p.Top;
+                    lblTopLeft.Visible = true;
+                    lblBottomLeft.Left = p.Left;
+                    lblBottomLeft.Top = p.Top + p.Height - 8;
+                    lblBottomLeft.Visible = true;
+                    lblBottom.Left = p.Left + (p.Width - 8) / 2;
+                    lblBottom.Top = p.Top + p.Height - 8;
+                    lblBottom.Visible = true;
+                    lblRight.Left = p.Left + p.Width - 8;
+                    lblRight.Top = p.Top + (p.Height - 8) / 2;
+                    lblRight.Visible = true;
+                    lblTop.Left = p.Left + (p.Width - 8) / 2;
+                    lblTop.Top = p.Top;
+                    lblTop.Visible = true;
+                    lblLeft.Left = p.Left;
+                    lblLeft.Top = p.Top + (p.Height - 8) / 2;
+                    lblLeft.Visible = true;
+                    lblCenter.Left = p.Left + (p.Width - 8) / 2;
+                    lblCenter.Top = p.Top + (p.Height - 8) / 2;
+                    lblCenter.Visible = true;
+                    ResizeBorders();
+                    lblBottomRight.Visible = true;
+                    lblTopRight.Visible = true;
+                    lblTopLeft.Visible = true;
+                    lblBottomLeft.Visible = true;
+                    lblBottom.Visible = true;
+                    lblRight.Visible = true;
+                    lblTop.Visible = true;
+                    lblLeft.Visible = true;
+                    lblCenter.Visible = true;
+                    // Controls added earlier sit higher in the z-order, and the panel was added
+                    // before the handles. Each handle is brought to front so it stays clickable
+                    // above the panel.
+                    lblBottomRight.BringToFront();
+                    lblTopRight.BringToFront();
+                    lblTopLeft.BringToFront();
+                    lblBottomLeft.BringToFront();
+                    lblBottom.BringToFront();
+                    lblRight.BringToFront();
+                    lblTop.BringToFront();
+                    lblLeft.BringToFront();
+                    lblCenter.BringToFront();
+                    lblLeftBorder.Visible = true;
+                    lblRightBorder.Visible = true;
+                    lblTopBorder.Visible = true;
+                    lblBottomBorder.Visible = true;
+                    // Runs last so the action panel is placed from the final rectangle bounds and
+                    // handle layout.
+                    PositionControls();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("ShowLabelsAndPosition", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// The borders sit on the rectangle's outer pixels. Example: rectangle at (100,50) 400x300:
+        /// the right border is at x=499 and the bottom border at y=349.
+        /// </summary>
+        private void ResizeBorders()
+        {
+            try
+            {
+                lblLeftBorder.Height = p.Height;
+                lblLeftBorder.Left = p.Left;
+                lblLeftBorder.Top = p.Top;
+                lblRightBorder.Left = p.Left + p.Width - 1;
+                lblRightBorder.Top = p.Top;
+                lblRightBorder.Height = p.Height;
+
+                lblTopBorder.Width = p.Width;
+                lblTopBorder.Left = p.Left;
+                lblTopBorder.Top = p.Top;
+                lblBottomBorder.Width = p.Width;
+                lblBottomBorder.Left = p.Left;
+                lblBottomBorder.Top = p.Top + p.Height - 1;
+            }
+            catch (Exception ex)
+            {
+                // Logged under "ShowLabelsAndPosition", so log entries with that name can come
+                // from either method.
+                Program.oErrorLog.Write("ShowLabelsAndPosition", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// Places the action panel pActions (200x76 in the designer) next to the rectangle. It
+        /// tries below, then above, then right, then left, and finally inside the rectangle's
+        /// bottom-right corner inset by 10 pixels. A side is chosen only when the free space is
+        /// strictly greater than the panel, so an exact fit falls through to the next choice.
+        /// </summary>
+        private void PositionControls()
+        {
+            try
+            {
+                int nBottomSpace = this.Height - (p.Top + p.Height);
+                int nRightSpace = this.Width - (p.Left + p.Width);
+                int nTopSpace = (p.Top);
+                int nLeftSpace = (p.Left);
+
+                // Example: rectangle at (0,0) 800x600 on a 1920x1080 form. The bottom space of 480
+                // exceeds 76, so the panel goes to (600,600), right-aligned under the rectangle.
+                if (nBottomSpace > pActions.Height)
+                {
+                    pActions.Top = p.Top + p.Height;
+                    pActions.Left = p.Left + p.Width - pActions.Width;
+                    // Left is clamped at 0 when the rectangle is narrower than the action panel
+                    // near the left edge. Top is not clamped in any branch.
+                    if (pActions.Left < 0)
+                    {
+                        pActions.Left = 0;
+                    }
+                }
+                else if(nTopSpace > pActions.Height)
+                {
+                    pActions.Top = p.Top - pActions.Height;
+                    pActions.Left = p.Left + p.Width - pActions.Width;
+                    if (pActions.Left < 0)
+                    {
+                        pActions.Left = 0;
+                    }   
+                }
+                else if (nRightSpace > pActions.Width)
+                {
+                    pActions.Top = p.Top + p.Height - pActions.Height;
+                    pActions.Left = p.Left + p.Width; 
+                    if (pActions.Left < 0)
+                    {
+                        pActions.Left = 0;
+                    }
+                }
+                else if (nLeftSpace > pActions.Width)
+                {
+                    pActions.Top = p.Top + p.Height - pActions.Height;
+                    pActions.Left = p.Left - pActions.Width;
+                    if (pActions.Left < 0)
+                    {
+                        pActions.Left = 0;
+                    }
+                }
+                else
+                {
+                    pActions.Top = p.Top + p.Height - 10 - pActions.Height;
+                    pActions.Left = p.Left + p.Width - 10 - pActions.Width;
+                    if (pActions.Left < 0)
+                    {
+                        pActions.Left = 0;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Logged under "PositionMainForm", not under this method's name.
+                Program.oErrorLog.Write("PositionMainForm", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblBottomRight_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                // No location snapshot is taken here because this corner changes only the size.
+                pStartPoint = new Point(e.X, e.Y);
+                pCurrentSize = p.Size;
+                // Capture sends mouse messages to this handle while the button is held, so moves
+                // outside its 8-pixel square still reach the move handler. Capture is taken before
+                // HideLabels runs.
+                lblBottomRight.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottomRight_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblBottomRight_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblBottomRight.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottomRight_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        /// <summary>
+        /// While a handle is dragged it stays where it was at mouse down, because handles are only
+        /// repositioned on mouse up. So e.X - pStartPoint.X is the total pointer travel since the
+        /// press, not a per-event delta. Example: pressed at (4,4), pointer now at (54,-16), start
+        /// size 800x600: s becomes 850x580.
+        /// </summary>
+        private void lblBottomRight_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffX = e.X - pStartPoint.X;
+                    int nDiffY = e.Y - pStartPoint.Y;
+                    Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height + nDiffY);
+                    int nNewHeight = s.Height;
+                    int nNewWidth = s.Width;
+
+                    // The clamped nNewHeight and nNewWidth feed only the screen-bounds test below.
+                    // p.Size is set from s, and the panel's own MinimumSize of 120x120 limits what
+                    // it accepts.
+                    if (nNewHeight < p.MinimumSize.Height)
+                    {
+                        nNewHeight = p.MinimumSize.Height;
+                    }
+                    if (nNewWidth < p.MinimumSize.Width)
+                    {
+                        nNewWidth = p.MinimumSize.Width;
+                    }
+
+                    // The new size is applied only if the right and bottom edges stay inside the
+                    // primary bounds. Otherwise the panel keeps its last accepted size, so a fast
+                    // drag past the edge can stop short of it.
+                    if (p.Left + nNewWidth <= Program.GetPrimaryBoundsWidth() && p.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    {
+                        p.Size = s;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottomRight_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblTopRight_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                pStartPoint = new Point(e.X, e.Y);
+                pPanelStartPoint = p.Location;
+                pCurrentSize = p.Size;
+                lblTopRight.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTopRight_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblTopRight_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblTopRight.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTopRight_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        /// <summary>
+        /// Dragging the top-right corner up (negative nDiffY) grows the height by the same amount
+        /// that Top moves up, so the bottom edge stays fixed. Example: top 200, height 300, pointer
+        /// up 50: top 150, height 350.
+        /// </summary>
+        private void lblTopRight_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffX = e.X - pStartPoint.X;
+                    int nDiffY = e.Y - pStartPoint.Y;
+                    Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height - nDiffY);
+                    int nNewHeight = s.Height;
+                    int nNewWidth = s.Width;
+
+                    if (nNewHeight < p.MinimumSize.Height)
+                    {
+                        nNewHeight = p.MinimumSize.Height;
+                    }
+                    if (nNewWidth < p.MinimumSize.Width)
+                    {
+                        nNewWidth = p.MinimumSize.Width;
+                    }
+
+                    // The second and third terms check the new top edge and the unchanged bottom
+                    // edge against the primary bounds. Top is computed from the mouse-down
+                    // location, so repeated events do not accumulate.
+                    if (p.Left + nNewWidth <= Program.GetPrimaryBoundsWidth() && pPanelStartPoint.Y + nDiffY >= 0 && pPanelStartPoint.Y + nDiffY + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    {
+                        p.Size = s;
+                        p.Top = pPanelStartPoint.Y + nDiffY;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTopRight_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblTopLeft_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                pStartPoint = new Point(e.X, e.Y);
+                pPanelStartPoint = p.Location;
+                pCurrentSize = p.Size;
+                lblTopLeft.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTopLeft_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblTopLeft_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblTopLeft.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTopLeft_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        /// <summary>
+        /// The left and top edges follow the pointer, while the right and bottom edges stay where
+        /// they were at mouse down.
+        /// </summary>
+        private void lblTopLeft_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffX = e.X - pStartPoint.X;
+                    int nDiffY = e.Y - pStartPoint.Y;
+                    Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height - nDiffY);
+                    int nNewHeight = s.Height;
+                    int nNewWidth = s.Width;
+
+                    if (nNewHeight < p.MinimumSize.Height)
+                    {
+                        nNewHeight = p.MinimumSize.Height;
+                    }
+                    if (nNewWidth < p.MinimumSize.Width)
+                    {
+                        nNewWidth = p.MinimumSize.Width;
+                    }
+
+                    // Left and top are tested from the mouse-down location plus total travel. A
+                    // rejected move leaves both the size and the location unchanged.
+                    if (pPanelStartPoint.X + nDiffX >= 0 && pPanelStartPoint.X + nDiffX + nNewWidth <= Program.GetPrimaryBoundsWidth() && pPanelStartPoint.Y + nDiffY >= 0 && pPanelStartPoint.Y + nDiffY + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    {
+                        p.Size = s;
+                        p.Top = pPanelStartPoint.Y + nDiffY;
+                        p.Left = pPanelStartPoint.X + nDiffX;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTopLeft_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblBottomLeft_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                pStartPoint = new Point(e.X, e.Y);
+                pPanelStartPoint = p.Location;
+                pCurrentSize = p.Size;
+                lblBottomLeft.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottomLeft_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblBottomLeft_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblBottomLeft.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottomLeft_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        /// <summary>
+        /// The left edge follows the pointer and the bottom edge grows with downward travel. The
+        /// top and right edges stay fixed.
+        /// </summary>
+        private void lblBottomLeft_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffX = e.X - pStartPoint.X;
+                    int nDiffY = e.Y - pStartPoint.Y;
+                    Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height + nDiffY);
+                    int nNewHeight = s.Height;
+                    int nNewWidth = s.Width;
+
+                    if (nNewHeight < p.MinimumSize.Height)
+                    {
+                        nNewHeight = p.MinimumSize.Height;
+                    }
+                    if (nNewWidth < p.MinimumSize.Width)
+                    {
+                        nNewWidth = p.MinimumSize.Width;
+                    }
+
+                    if (pPanelStartPoint.X + nDiffX >= 0 && pPanelStartPoint.X + nDiffX + nNewWidth <= Program.GetPrimaryBoundsWidth() && p.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    {
+                        p.Size = s;
+                        p.Left = pPanelStartPoint.X + nDiffX;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottomLeft_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblBottom_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                pStartPoint = new Point(e.X, e.Y);
+                pPanelStartPoint = p.Location;
+                pCurrentSize = p.Size;
+                lblBottom.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottom_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblBottom_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblBottom.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottom_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblBottom_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffY = e.Y - pStartPoint.Y;
+                    Size s = new Size(pCurrentSize.Width, pCurrentSize.Height + nDiffY);
+                    int nNewHeight = s.Height;
+
+                    if (nNewHeight < p.MinimumSize.Height)
+                    {
+                        nNewHeight = p.MinimumSize.Height;
+                    }
+
+                    if (p.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    {
+                        p.Size = s;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblBottom_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblRight_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                pStartPoint = new Point(e.X, e.Y);
+                pPanelStartPoint = p.Location;
+                pCurrentSize = p.Size;
+                lblRight.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblRight_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblRight_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblRight.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblRight_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblRight_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffX = (e.X - pStartPoint.X);
+                    Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height);
+                    int nNewWidth = s.Width;
+                    if (nNewWidth < p.MinimumSize.Width)
+                    {
+                        nNewWidth = p.MinimumSize.Width;
+                    }
+
+                    if (p.Left + nNewWidth <= Program.GetPrimaryBoundsWidth())
+                    {
+                        p.Size = s;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblRight_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblTop_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                pStartPoint = new Point(e.X, e.Y);
+                pPanelStartPoint = p.Location;
+                pCurrentSize = p.Size;
+                lblTop.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTop_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblTop_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblTop.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTop_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        /// <summary>
+        /// Moving the top edge down by nDiffY shrinks the height by the same amount, so the bottom
+        /// edge stays in place.
+        /// </summary>
+        private void lblTop_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffY = e.Y - pStartPoint.Y;
+                    Size s = new Size(pCurrentSize.Width, pCurrentSize.Height - nDiffY);
+                    int nNewHeight = s.Height;
+                    if (nNewHeight < p.MinimumSize.Height)
+                    {
+                        nNewHeight = p.MinimumSize.Height;
+                    }
+
+                    if (pPanelStartPoint.Y + nDiffY >= 0 && pPanelStartPoint.Y + nDiffY + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    {
+                        p.Size = s;
+                        p.Top = pPanelStartPoint.Y + nDiffY;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblTop_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblLeft_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                pStartPoint = new Point(e.X, e.Y);
+                pPanelStartPoint = p.Location;
+                pCurrentSize = p.Size;
+                lblLeft.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblLeft_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblLeft_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblLeft.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblLeft_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        /// <summary>
+        /// Moving the left edge right by nDiffX shrinks the width by the same amount, so the right
+        /// edge stays in place.
+        /// </summary>
+        private void lblLeft_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffX = (e.X - pStartPoint.X);
+                    Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height);
+                    int nNewWidth = s.Width;
+                    if (nNewWidth < p.MinimumSize.Width)
+                    {
+                        nNewWidth = p.MinimumSize.Width;
+                    }
+
+                    if (pPanelStartPoint.X + nDiffX >= 0 && pPanelStartPoint.X + nDiffX + nNewWidth <= Program.GetPrimaryBoundsWidth())
+                    {
+                        p.Size = s;
+                        p.Left = pPanelStartPoint.X + nDiffX;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblLeft_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void lblCenter_MouseDown(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                pStartPoint = new Point(e.X, e.Y);
+                pPanelStartPoint = p.Location;
+                pCurrentSize = p.Size;
+                lblCenter.Capture = true;
+                bResizeProgress = true;
+                HideLabels();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblCenter_MouseDown", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        private void lblCenter_MouseUp(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                ShowLabelsAndPosition();
+                lblCenter.Capture = false;
+                bResizeProgress = false;
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblCenter_MouseUp", ex.Message, "frmRectAreaSelection");
+            }
+        }
+        /// <summary>
+        /// Moves the whole rectangle without resizing it. Example: panel started at (100,50) and
+        /// the pointer moved (-150,30): nNewLeft is clamped from -50 to 0, and the top becomes 80.
+        /// </summary>
+        private void lblCenter_MouseMove(object sender, MouseEventArgs e)
+        {
+            try
+            {
+                if (bResizeProgress == true)
+                {
+                    int nDiffY = (e.Y - pStartPoint.Y);
+                    int nDiffX = (e.X - pStartPoint.X);
+                    int nNewLeft = pPanelStartPoint.X + nDiffX;
+                    int nNewTop = pPanelStartPoint.Y + nDiffY;
+                    if (nNewLeft < 0)
+                    {
+                        nNewLeft = 0;
+                    }
+                    if (nNewTop < 0)
+                    {
+                        nNewTop = 0;
+                    }
+
+                    // One test covers both axes. If the right or bottom edge would leave the
+                    // primary bounds, neither coordinate changes, so the rectangle also stops
+                    // moving along the other axis.
+                    if (nNewLeft + p.Width <= Program.GetPrimaryBoundsWidth() && nNewTop + p.Height <= Program.GetPrimaryBoundsHeight())
+                    {
+                        p.Left = nNewLeft;
+                        p.Top = nNewTop;
+                    }
+
+                    ResizeBorders();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("lblCenter_MouseMove", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void frmRectAreaSelection_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.Arrow;   
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("frmRectAreaSelection_FormClosing", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// Sizes the borderless form to the primary screen bounds after cScreenshot.ScaleRectangle.
+        /// Then builds the selection panel, nine red 8x8 handles with matching resize cursors and
+        /// mouse handlers, and four 1-pixel red border labels. All of them stay hidden until Load
+        /// shows them.
+        /// </summary>
+        public frmRectAreaSelection()
+        {
+            InitializeComponent();
+            try
+            {
+                this.FormBorderStyle = FormBorderStyle.None;
+                Rectangle oCaptureRectangle = Screen.PrimaryScreen.Bounds;
+                cScreenshot.ScaleRectangle(ref oCaptureRectangle);
+                this.Bounds = oCaptureRectangle;
+                p.BackColor = Color.Gray;
+                p.BorderStyle = BorderStyle.None;
+                p.Visible = false;
+                // Smallest size the panel accepts when a handle drag sets its size.
+                p.MinimumSize = new Size(120, 120);
+                lblBottomRight.BackColor = Color.Red;
+                lblBottomRight.Cursor = Cursors.SizeNWSE;
+                lblBottomRight.Width = 8;
+                lblBottomRight.Height = 8;
+                // The panel still has its default location and size at this point. Load replaces
+                // these positions through ShowLabelsAndPosition.
+                lblBottomRight.Left = p.Left + p.Width - 8;
+                lblBottomRight.Top = p.Top + p.Height - 8;
+                lblBottomRight.Visible = false;
+                lblBottomRight.MouseDown += new MouseEventHandler(lblBottomRight_MouseDown);
+                lblBottomRight.MouseUp += new MouseEventHandler(lblBottomRight_MouseUp);
+                lblBottomRight.MouseMove += new MouseEventHandler(lblBottomRight_MouseMove);
+
+                lblTopRight.BackColor = Color.Red;
+                lblTopRight.Cursor = Cursors.SizeNESW;
+                lblTopRight.Width = 8;
+                lblTopRight.Height = 8;
+                lblTopRight.Left = p.Left + p.Width - 8;
+                lblTopRight.Top = p.Top;
+                lblTopRight.Visible = false;
+                lblTopRight.MouseDown += new MouseEventHandler(lblTopRight_MouseDown);
+                lblTopRight.MouseUp += new MouseEventHandler(lblTopRight_MouseUp);
+                lblTopRight.MouseMove += new MouseEventHandler(lblTopRight_MouseMove);
+
+                lblTopLeft.BackColor = Color.Red;
+                lblTopLeft.Cursor = Cursors.SizeNWSE;
+                lblTopLeft.Width = 8;
+                lblTopLeft.Height = 8;
+                lblTopLeft.Left = p.Left;
+                lblTopLeft.Top = p.Top;
+                lblTopLeft.Visible = false;
+                lblTopLeft.MouseDown += new MouseEventHandler(lblTopLeft_MouseDown);
+                lblTopLeft.MouseUp += new MouseEventHandler(lblTopLeft_MouseUp);
+                lblTopLeft.MouseMove += new MouseEventHandler(lblTopLeft_MouseMove);
+
+                lblBottomLeft.BackColor = Color.Red;
+                lblBottomLeft.Cursor = Cursors.SizeNESW;
+                lblBottomLeft.Width = 8;
+                lblBottomLeft.Height = 8;
+                lblBottomLeft.Left = p.Left;
+                lblBottomLeft.Top = p.Top + p.Height - 8;
+                lblBottomLeft.Visible = false;
+                lblBottomLeft.MouseDown += new MouseEventHandler(lblBottomLeft_MouseDown);
+                lblBottomLeft.MouseUp += new MouseEventHandler(lblBottomLeft_MouseUp);
+                lblBottomLeft.MouseMove += new MouseEventHandler(lblBottomLeft_MouseMove);
+
+                lblBottom.BackColor = Color.Red;
+                lblBottom.Cursor = Cursors.SizeNS;
+                lblBottom.Width = 8;
+                lblBottom.Height = 8;
+                lblBottom.Left = p.Left + (p.Width - 8) / 2;
+                lblBottom.Top = p.Top + p.Height - 8;
+                lblBottom.Visible = false;
+                lblBottom.MouseDown += new MouseEventHandler(lblBottom_MouseDown);
+                lblBottom.MouseUp += new MouseEventHandler(lblBottom_MouseUp);
+                lblBottom.MouseMove += new MouseEventHandler(lblBottom_MouseMove);
+
+                lblRight.BackColor = Color.Red;
+                lblRight.Cursor = Cursors.SizeWE;
+                lblRight.Width = 8;
+                lblRight.Height = 8;
+                lblRight.Left = p.Left + p.Width - 8;
+                lblRight.Top = p.Top + (p.Height - 8) / 2;
+                lblRight.Visible = false;
+                lblRight.MouseDown += new MouseEventHandler(lblRight_MouseDown);
+                lblRight.MouseUp += new MouseEventHandler(lblRight_MouseUp);
+                lblRight.MouseMove += new MouseEventHandler(lblRight_MouseMove);
+
+                lblTop.BackColor = Color.Red;
+                lblTop.Cursor = Cursors.SizeNS;
+                lblTop.Width = 8;
+                lblTop.Height = 8;
+                lblTop.Left = p.Left + (p.Width - 8) / 2;
+                lblTop.Top = p.Top;
+                lblTop.Visible = false;
+                lblTop.MouseDown += new MouseEventHandler(lblTop_MouseDown);
+                lblTop.MouseUp += new MouseEventHandler(lblTop_MouseUp);
+                lblTop.MouseMove += new MouseEventHandler(lblTop_MouseMove);
+
+                lblLeft.BackColor = Color.Red;
+                lblLeft.Cursor = Cursors.SizeWE;
+                lblLeft.Width = 8;
+                lblLeft.Height = 8;
+                lblLeft.Left = p.Left;
+                lblLeft.Top = p.Top + (p.Height - 8) / 2;
+                lblLeft.Visible = false;
+                lblLeft.MouseDown += new MouseEventHandler(lblLeft_MouseDown);
+                lblLeft.MouseUp += new MouseEventHandler(lblLeft_MouseUp);
+                lblLeft.MouseMove += new MouseEventHandler(lblLeft_MouseMove);
+
+                lblCenter.BackColor = Color.Red;
+                lblCenter.Cursor = Cursors.SizeAll;
+                lblCenter.Width = 8;
+                lblCenter.Height = 8;
+                lblCenter.Left = p.Left + (p.Width - 8) / 2;
+                lblCenter.Top = p.Top + (p.Height - 8) / 2;
+                lblCenter.Visible = false;
+                lblCenter.MouseDown += new MouseEventHandler(lblCenter_MouseDown);
+                lblCenter.MouseUp += new MouseEventHandler(lblCenter_MouseUp);
+                lblCenter.MouseMove += new MouseEventHandler(lblCenter_MouseMove);
+
+                lblLeftBorder.AutoSize = false;
+                lblLeftBorder.Width = 1;
+                lblLeftBorder.BackColor = Color.Red;
+                lblLeftBorder.Left = 0;
+                lblLeftBorder.Top = 0;
+                lblLeftBorder.Height = p.Height;
+                // With no anchors the borders are not stretched along with the form; ResizeBorders
+                // alone places them.
+                lblLeftBorder.Anchor = System.Windows.Forms.AnchorStyles.None;
+
+                lblRightBorder.AutoSize = false;
+                lblRightBorder.Width = 1;
+                lblRightBorder.BackColor = Color.Red;
+                lblRightBorder.Left = p.Width - 1;
+                lblRightBorder.Top = 0;
+                lblRightBorder.Height = p.Height;
+                lblRightBorder.Anchor = System.Windows.Forms.AnchorStyles.None;
+
+                lblTopBorder.AutoSize = false;
+                lblTopBorder.Width = p.Width;
+                lblTopBorder.BackColor = Color.Red;
+                lblTopBorder.Left = 0;
+                lblTopBorder.Top = 0;
+                lblTopBorder.Height = 1;
+                lblTopBorder.Anchor = System.Windows.Forms.AnchorStyles.None;
+
+                lblBottomBorder.AutoSize = false;
+                lblBottomBorder.Width = p.Width;
+                lblBottomBorder.BackColor = Color.Red;
+                lblBottomBorder.Left = 0;
+                lblBottomBorder.Top = p.Height - 1;
+                lblBottomBorder.Height = 1;
+                lblBottomBorder.Anchor = System.Windows.Forms.AnchorStyles.None;
+
+                lblLeftBorder.Visible = false;
+                lblRightBorder.Visible = false;
+                lblTopBorder.Visible = false;
+                lblBottomBorder.Visible = false;
+                this.Controls.Add(lblLeftBorder);
+                this.Controls.Add(lblRightBorder);
+                this.Controls.Add(lblTopBorder);
+                this.Controls.Add(lblBottomBorder);
+                // Order matters here. pActions (from InitializeComponent) and the four border
+                // labels end up above the panel. Handles added after p start below it until
+                // ShowLabelsAndPosition brings them to front.
+                this.Controls.Add(p);
+                this.Controls.Add(lblBottomRight);
+                this.Controls.Add(lblTopRight);
+                this.Controls.Add(lblTopLeft);
+                this.Controls.Add(lblBottomLeft);
+                this.Controls.Add(lblBottom);
+                this.Controls.Add(lblRight);
+                this.Controls.Add(lblTop);
+                this.Controls.Add(lblLeft);
+                this.Controls.Add(lblCenter);
+                this.FormClosing += new FormClosingEventHandler(frmRectAreaSelection_FormClosing);
+
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("frmRectAreaSelection", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// Moves the rectangle up just enough for a height of nHeight to fit inside the primary
+        /// bounds, without changing its height. Example: primary height 1080, Top 600, nHeight 720:
+        /// the remainder is -240, so Top becomes 360. Nothing happens when it already fits.
+        /// </summary>
+        public void ReCalculateTopPos(int nHeight)
+        {
+            try
+            {
+                int nRemaining = Program.GetPrimaryBoundsHeight() - (nHeight + p.Top);
+                if (nRemaining < 0)
+                {
+                    p.Top = p.Top + nRemaining;
+                    ShowLabelsAndPosition();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("ReCalculateTopPos", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// Same as ReCalculateTopPos for the horizontal axis. Example: primary width 1920, Left
+        /// 1500, nWidth 640: Left becomes 1280.
+        /// </summary>
+        public void ReCalculateLeftPos(int nWidth)
+        {
+            try
+            {
+                int nRemaining = Program.GetPrimaryBoundsWidth() - (nWidth + p.Left);
+                if (nRemaining < 0)
+                {
+                    p.Left = p.Left + nRemaining;
+                    ShowLabelsAndPosition();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("ReCalculateLeftPos", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        public void ChangeResolution(int nWidth, int nHeight)
+        {
+            try
+            {
+                p.Width = nWidth;
+                p.Height = nHeight;
+                ShowLabelsAndPosition();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("ChangeResolution", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        public void ChangeResolution(int nWidth, int nHeight, int nTempLeft, int nTempTop)
+        {
+            try
+            {
+                p.Width = nWidth;
+                p.Height = nHeight;
+                p.Left = nTempLeft;
+                p.Top = nTempTop;
+                ShowLabelsAndPosition();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("ChangeResolution", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// Sets the rectangle from Program settings. With bFullScreen set and bWithoutTaskBar false
+        /// it takes the full primary bounds. With both set it takes the primary working area,
+        /// origin and size. Otherwise it uses the selected resolution at nOffSetX/nOffsetY.
+        /// </summary>
+        public void ChangeResolution()
+        {
+            try
+            {
+                if (Program.bFullScreen == true)
+                {
+                    if (Program.bWithoutTaskBar == false)
+                    {
+                        p.Left = 0;
+                        p.Top = 0;
+                        p.Width = Program.GetPrimaryBoundsWidth();
+                        p.Height = Program.GetPrimaryBoundsHeight();
+                    }
+                    else
+                    {
+                        // The working area's origin is not always (0,0), so its X and Y are used
+                        // rather than zero.
+                        p.Left = Screen.PrimaryScreen.WorkingArea.X;
+                        p.Top = Screen.PrimaryScreen.WorkingArea.Y;
+                        p.Width = Program.GetPrimaryWorkingAreaWidth();
+                        p.Height = Program.GetPrimaryWorkingAreaHeight();
+                    }
+                }
+                else
+                {
+                    p.Width = Program.nSelectedResWidth;
+                    p.Height = Program.nSelectedResHeight;
+                    p.Left = Program.nOffSetX;
+                    p.Top = Program.nOffsetY;
+                }
+                ShowLabelsAndPosition();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("ChangeResolution", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
+        /// oBitmapForWindow is read here, so it must be assigned before the form is shown if it is
+        /// to appear as the background. The rectangle starts at 800x600 in the top-left corner.
+        /// </summary>
+        private void frmRectAreaSelection_Load(object sender, EventArgs e)           
+        {
+            try
+            {
+                this.BackgroundImage = oBitmapForWindow;
+                p.Width = 800;
+                p.Height = 600;
+                p.Left = 0;
+                p.Top = 0;
+
+                ImageSettings oIs = new ImageSettings();
+                oIs.ImageNormal = Properties.Resources.Save_n;
+                oIs.ImageTop = 6;
+                oIs.ImageLeft = 9;
+                oIs.ImageHover = Properties.Resources.Save_h;
+                this.btnSave.AdvancedImageSettings.Add(oIs);
+
+                oIs = new ImageSettings();
+                oIs.ImageNormal = Properties.Resources.Cancel_n;
+                oIs.ImageTop = 6;
+                oIs.ImageLeft = 9;
+                oIs.ImageHover = Properties.Resources.Cancel_h;
+                this.btnCancel.AdvancedImageSettings.Add(oIs);
+
+                btnSave.Text = Properties.Resources.Main_Save;
+                btnCancel.Text = Properties.Resources.Main_Cancel;
+
+                if (Program.sLanguageCode == "de")
+                {
+                    // Index 0 is the ImageSettings added to btnSave above, so this relies on that
+                    // Add having run first. German and Polish use the same image offset and text
+                    // start. Other languages keep ImageLeft 9 and the designer's TextLeft of 29.
+                    this.btnSave.AdvancedImageSettings[0].ImageLeft = 3;
+                    this.btnSave.UseTextLeft = true;
+                    this.btnSave.TextLeft = 23;
+                }
+                else if (Program.sLanguageCode == "pl")
+                {
+                    this.btnSave.AdvancedImageSettings[0].ImageLeft = 3;
+                    this.btnSave.UseTextLeft = true;
+                    this.btnSave.TextLeft = 23;
+                }
+                ShowLabelsAndPosition();
+                this.Cursor = Cursors.Arrow;
+                bShowRect = true;
+                lblTitle.Text = Program.sApplicationNameWithoutIxdalia.ToUpper();
+                Program.ShowWindowsTopMost(this.Handle);
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("frmRectAreaSelection_Load", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void btnSave_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                bTakeScreenshot = true;
+                // The form is borderless and placed at the screen bounds, so the panel's client
+                // location is also its offset from the form's top-left corner.
+                oRectScreen = new Rectangle(p.Location, p.Size);
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("btnSave_Click", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        private void btnCancel_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                // Callers can tell Cancel from Save either by bTakeScreenshot or by an empty
+                // oRectScreen.
+                bTakeScreenshot = false;
+                oRectScreen = Rectangle.Empty;
+                this.Close();
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("btnCancel_Click", ex.Message, "frmRectAreaSelection");
+            }
+        }
+    }
+}
