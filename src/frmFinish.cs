@@ -890,10 +890,10 @@ namespace ScreenRecorder
 
                 // Restores the capture area and resolution from the Temp copies before the area
                 // selection is shown again.
-                Program.nToUseOffSetX = Program.nToUseTempOffSetX;
-                Program.nToUseOffsetY = Program.nToUseTempOffsetY;
-                Program.nToUseSelectedResHeight = Program.nToUseTempSelectedResHeight;
-                Program.nToUseSelectedResWidth = Program.nToUseTempSelectedResWidth;
+                Program.nOffSetX = Program.nToUseTempOffSetX;
+                Program.nOffsetY = Program.nToUseTempOffsetY;
+                Program.nSelectedResHeight = Program.nToUseTempSelectedResHeight;
+                Program.nSelectedResWidth = Program.nToUseTempSelectedResWidth;
 
                 if (!Program.bAudioOnly)
                 {
@@ -1149,10 +1149,10 @@ namespace ScreenRecorder
                     Program.oMainForm.WindowState = FormWindowState.Normal;
                 }
 
-                Program.nToUseOffSetX = Program.nToUseTempOffSetX;
-                Program.nToUseOffsetY = Program.nToUseTempOffsetY;
-                Program.nToUseSelectedResHeight = Program.nToUseTempSelectedResHeight;
-                Program.nToUseSelectedResWidth = Program.nToUseTempSelectedResWidth;
+                Program.nOffSetX = Program.nToUseTempOffSetX;
+                Program.nOffsetY = Program.nToUseTempOffsetY;
+                Program.nSelectedResHeight = Program.nToUseTempSelectedResHeight;
+                Program.nSelectedResWidth = Program.nToUseTempSelectedResWidth;
 
                 if (!Program.bAudioOnly)
                 {

@@ -11,7 +11,6 @@ using Microsoft.Win32;
 using NAudio.Wave;
 using NAudio.CoreAudioApi;
 using Microsoft.Win32.TaskScheduler;
-using Runny;
 using System.Diagnostics.CodeAnalysis;
 
 using DirectShowLib;

@@ -168,14 +168,14 @@ namespace ScreenRecorder
                                 }
                                 nSeconds = nSeconds + fraction;
 
-                                // j is invoked only when the parsed time has changed, so repeated
-                                // identical progress lines cause no extra updates.
+                                // CombineProcessProgress is raised only when the parsed time has changed, so
+                                // repeated identical progress lines cause no extra updates.
                                 if (Program.nCurrentSegmentTime != nSeconds)
                                 {
                                     Program.nCurrentSegmentTime = nSeconds;
-                                    if (j != null)
+                                    if (CombineProcessProgress != null)
                                     {
-                                        j(this);
+                                        CombineProcessProgress(this);
                                     }
                                 }
                             }
@@ -849,7 +849,7 @@ namespace ScreenRecorder
                 }
                 if (oAreaSelection == null)
                 {
-                    oAreaSelection = new frmAreaSelection();
+                    oAreaSelection = new frmRectAreaSelection();
                 }
                 oAreaSelection.Show();
                 oAreaSelection.ChangeResolution();

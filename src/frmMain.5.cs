@@ -128,11 +128,11 @@ namespace ScreenRecorder
                 // Repaint so the swapped arrow image shows at once.
                 btnSettings.Refresh();
                 //calling the event of the main form
-                if (o != null)
+                if (MainFormSizeChanged != null)
                 {
                     // Lets the subscriber react to the new form size after the resize has already
                     // happened.
-                    o(this);
+                    MainFormSizeChanged(this);
                 }
             }
             catch (Exception ex)

@@ -549,7 +549,8 @@ namespace ScreenRecorder
                 // rectangle is cut from a still image that does not contain the dialog.
                 oBitmapForWindow = oScreenshot.TakeScreenshot(r, hDesktopwindow);
 
-                frmCustomAreaSelection oCustomAreaSelection = new frmCustomAreaSelection();
+                frmRectAreaSelection oCustomAreaSelection = new frmRectAreaSelection();
+                oCustomAreaSelection.oBitmapForWindow = oBitmapForWindow;
                 oCustomAreaSelection.ShowDialog();
 
                 // bTakeScreenshot false means the selection was dismissed, so no file is written.

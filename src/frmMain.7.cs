@@ -17,7 +17,6 @@ using System.Net.Mail;
 
 
 
-using DirectX.Capture;
 
 using System.Management;
 

@@ -15,7 +15,6 @@ using System.Threading;
 using System.Web.Script.Serialization;
 using System.Web;
 using Microsoft.Win32.TaskScheduler;
-using SevenZip;
 using ScreenRecorder.Properties;
 using Microsoft.Win32;
 
@@ -26,6 +25,12 @@ namespace ScreenRecorder
         #region Declaration
 
         #region Events
+
+        public delegate void delRecordingStopped(object sender);
+        public delegate void delCombineProcessProgress(object sender);
+        public delegate void delStartStopShortcutKeyPressed(object sender);
+        public delegate void delPauseResumeShortcutKeyPressed(object sender, bool bRecordingPaused);
+        public delegate void delMainFormSizeChanged(object sender);
 
         public event delRecordingStopped RecordingStopped;
 
@@ -89,7 +94,7 @@ namespace ScreenRecorder
 
         private bool bGetTimeForProgress;
 
-        public frmAreaSelection oAreaSelection;
+        public frmRectAreaSelection oAreaSelection;
         private frmActions oActions;
          
         private Dictionary<string, MMDevice> oDictSpeaker;

@@ -932,6 +932,7 @@ namespace ScreenRecorder
                 p.Visible = false;
                 // Smallest size the panel accepts when a handle drag sets its size.
                 p.MinimumSize = new Size(120, 120);
+                p.Paint += new PaintEventHandler(p_Paint);
                 lblBottomRight.BackColor = Color.Red;
                 lblBottomRight.Cursor = Cursors.SizeNWSE;
                 lblBottomRight.Width = 8;
