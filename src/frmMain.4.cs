@@ -245,10 +245,12 @@ namespace ScreenRecorder
             sDefaultMicId = string.Empty;
             try
             {
-                var enumerator = new MMDeviceEnumerator();
                 MMDevice oDefaultDevice = null;
                 try
                 {
+                    // Without Core Audio only the default microphone stays unknown; the device
+                    // list below is still read.
+                    var enumerator = new MMDeviceEnumerator();
                     oDefaultDevice = enumerator.GetDefaultAudioEndpoint(DataFlow.Capture, Role.Console);
                     if (oDefaultDevice != null)
                     {

@@ -382,12 +382,12 @@ namespace ScreenRecorder
                         oProcess.Kill();
                     }
                     oProcess.WaitForExit();
-                    if (oProcess.ExitCode != 0)
-                    {
-                        Program.oErrorLog.Write("StopRecording", "encoder exit code " + oProcess.ExitCode + Environment.NewLine + sTempLogData, "frmMain");
-                    }
                     oProcess.Dispose();
                     bSegmentRecorded = File.Exists(sVideoFileName);
+                    if (!bSegmentRecorded)
+                    {
+                        Program.oErrorLog.Write("StopRecording", "no segment written" + Environment.NewLine + sTempLogData, "frmMain");
+                    }
                 }
                 else if (Program.bAudioOnly && !Program.bUseDshowDevice && bAudioRecordingStarted)
                 {
@@ -487,7 +487,8 @@ namespace ScreenRecorder
                     {
                         sbParams.Append(" -i \"" + sInput + "\"");
                     }
-                    int nFirstAudio = string.IsNullOrEmpty(oGroup.VideoFileName) ? 0 : 1;
+                    // An audio-only segment file is one more sound to mix, not a video.
+                    int nFirstAudio = string.IsNullOrEmpty(oGroup.VideoFileName) || Program.bAudioOnly ? 0 : 1;
                     int nAudioInputs = lstInputs.Count - nFirstAudio;
                     if (nAudioInputs > 0)
                     {

@@ -10,12 +10,10 @@ namespace ScreenRecorder.Tests
         {
             Ui.Run(() =>
             {
-                frmMain oMain = new frmMain();
-                oMain.Show();
-                Ui.Pump(500);
+                frmMain oMain = Ui.NewMainWindow();
                 Assert.Same(oMain, Program.oMainForm);
                 Assert.Equal(Properties.Resources.Main_tabRecordVideo, Ui.Get<TabButton3State>(oMain, "tabRecordVideo").Text);
-                oMain.Close();
+                Ui.CloseMainWindow(oMain);
             });
         }
     }
