@@ -189,6 +189,15 @@ namespace ScreenRecorder
                     // Runs last so the action panel is placed from the final rectangle bounds and
                     // handle layout.
                     PositionControls();
+                    // A handle's MouseUp calls this before it clears bResizeProgress, so only a user
+                    // drag of the recording area (frmMain's oAreaSelection, not the screenshot
+                    // picker) is reported. The flag is cleared first because the report resizes the
+                    // area again through nTxtWidth/nTxtHeight, which calls back here.
+                    if (bResizeProgress && Program.oMainForm.oAreaSelection == this)
+                    {
+                        bResizeProgress = false;
+                        Program.oMainForm.UpdateCustomResolution(p.Width, p.Height, p.Left, p.Top);
+                    }
             }
             catch (Exception ex)
             {
@@ -933,6 +942,8 @@ namespace ScreenRecorder
                 // Smallest size the panel accepts when a handle drag sets its size.
                 p.MinimumSize = new Size(120, 120);
                 p.Paint += new PaintEventHandler(p_Paint);
+                p.Controls.Add(picWebcam);
+                p.SizeChanged += new EventHandler(p_SizeChanged);
                 lblBottomRight.BackColor = Color.Red;
                 lblBottomRight.Cursor = Cursors.SizeNWSE;
                 lblBottomRight.Width = 8;
@@ -1223,6 +1234,16 @@ namespace ScreenRecorder
             try
             {
                 this.BackgroundImage = oBitmapForWindow;
+                // Gray is the transparency key, as in frmActions, so the area panel is see-through.
+                // As the recording area (frmMain's oAreaSelection) the whole form is, and the Save
+                // and Cancel panel, which only the screenshot picker uses, is hidden.
+                this.TransparencyKey = Color.Gray;
+                if (Program.oMainForm.oAreaSelection == this)
+                {
+                    this.BackColor = Color.Gray;
+                    pActions.Visible = false;
+                }
+                p.Visible = true;
                 p.Width = 800;
                 p.Height = 600;
                 p.Left = 0;
