@@ -5,6 +5,7 @@
  * its windows come from the X display; what only Windows does returns success.
  */
 #include <stdint.h>
+#include <X11/Xlib.h>
 
 typedef int BOOL;
 typedef void *HWND;
@@ -26,3 +27,27 @@ UINT RegisterWindowMessage(const char *lpString) { return RegisterWindowMessageA
 BOOL ChangeWindowMessageFilter(UINT msg, uint32_t dwFlag) { return 1; }
 BOOL PostMessage(HWND hWnd, UINT Msg, intptr_t wParam, intptr_t lParam) { return 1; }
 intptr_t SendMessage(HWND hWnd, int Msg, intptr_t wParam, intptr_t lParam) { return 0; }
+
+/* Under Mono a form's Handle is its X window: the top-level window holding it is raised. */
+BOOL SetForegroundWindow(HWND hWnd)
+{
+    Display *pDisplay = XOpenDisplay(NULL);
+    Window nWindow = (Window)(uintptr_t)hWnd, nRoot, nParent, *pChildren;
+    unsigned int nCount;
+    BOOL bFound = 0;
+    if (!pDisplay)
+        return 0;
+    while (XQueryTree(pDisplay, nWindow, &nRoot, &nParent, &pChildren, &nCount))
+    {
+        bFound = 1;
+        if (pChildren)
+            XFree(pChildren);
+        if (nParent == nRoot)
+            break;
+        nWindow = nParent;
+    }
+    if (bFound)
+        XRaiseWindow(pDisplay, nWindow);
+    XCloseDisplay(pDisplay);
+    return bFound;
+}
