@@ -1,0 +1,218 @@
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ScreenRecorder.Tests
+{
+    /// <summary>
+    /// Each screenshot button of the main window must write one PNG holding what was on the
+    /// screen. The window of known colour and size belongs to another program, as the windows a
+    /// user captures do: ffplay (from the ffmpeg package) showing one colour, which also takes
+    /// the keyboard focus as it opens.
+    /// </summary>
+    public class ScreenshotTests
+    {
+        private static readonly Color oColour = Color.FromArgb(0, 160, 80);
+        private static readonly Rectangle oWindowBounds = new Rectangle(120, 40, 300, 200);
+
+        /// <summary>
+        /// A real button press and release, as the user makes it, through the X test extension
+        /// (libXtst, installed with x11-utils).
+        /// </summary>
+        [DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr sName);
+        [DllImport("libX11.so.6")]
+        private static extern int XFlush(IntPtr ptrDisplay);
+        [DllImport("libX11.so.6")]
+        private static extern int XCloseDisplay(IntPtr ptrDisplay);
+        [DllImport("libXtst.so.6")]
+        private static extern int XTestFakeButtonEvent(IntPtr ptrDisplay, uint nButton, bool bPress, ulong nDelay);
+
+        private static void Click(Point p)
+        {
+            IntPtr ptrDisplay = XOpenDisplay(IntPtr.Zero);
+            // The pointer comes from elsewhere, as from the button the user pressed.
+            Cursor.Position = new Point(p.X + 400, p.Y + 400);
+            Ui.Pump(100);
+            Cursor.Position = p;
+            Ui.Pump(300);
+            XTestFakeButtonEvent(ptrDisplay, 1, true, 0);
+            XFlush(ptrDisplay);
+            Ui.Pump(200);
+            XTestFakeButtonEvent(ptrDisplay, 1, false, 0);
+            XCloseDisplay(ptrDisplay);
+        }
+
+        private static Color ScreenPixel(Point p)
+        {
+            using (Bitmap oPixel = new Bitmap(1, 1))
+            {
+                using (Graphics g = Graphics.FromImage(oPixel))
+                {
+                    g.CopyFromScreen(p, Point.Empty, new Size(1, 1));
+                }
+                return oPixel.GetPixel(0, 0);
+            }
+        }
+
+        /// <summary>
+        /// Runs the job on a shown main window beside the coloured window, with the recording
+        /// folder empty, and returns the one PNG the job wrote.
+        /// </summary>
+        private static Bitmap RunJob(Action<frmMain> oJob)
+        {
+            string sFile = null;
+            Process oWindow = Process.Start(new ProcessStartInfo("ffplay", "-loglevel error -nostats -an -noborder -left " + oWindowBounds.X + " -top " + oWindowBounds.Y
+                + " -f lavfi color=c=0x" + (oColour.ToArgb() & 0xFFFFFF).ToString("X6") + ":s=" + oWindowBounds.Width + "x" + oWindowBounds.Height + ",format=rgb24") { UseShellExecute = false });
+            try
+            {
+                Ui.Run(() =>
+                {
+                    Program.sRecordingLocation = Path.Combine(Ui.sHome, "Screenshots");
+                    if (Directory.Exists(Program.sRecordingLocation))
+                    {
+                        Directory.Delete(Program.sRecordingLocation, true);
+                    }
+                    Program.bOpenFileAfterCapture = false;
+                    frmMain oMain = new frmMain();
+                    oMain.Show();
+                    Assert.True(Ui.WaitFor(() => ScreenPixel(new Point(oWindowBounds.X + 1, oWindowBounds.Y + 1)).ToArgb() == oColour.ToArgb(), 10000));
+                    Ui.Pump(300);
+                    try
+                    {
+                        oJob(oMain);
+                        Ui.WaitFor(() => Directory.Exists(Program.sRecordingLocation) && Directory.GetFiles(Program.sRecordingLocation, "*.png").Length > 0, 5000);
+                        sFile = Directory.Exists(Program.sRecordingLocation) ? Directory.GetFiles(Program.sRecordingLocation, "*.png").SingleOrDefault() : null;
+                    }
+                    finally
+                    {
+                        oMain.Close();
+                    }
+                });
+            }
+            finally
+            {
+                oWindow.Kill();
+                oWindow.WaitForExit();
+            }
+            Assert.NotNull(sFile);
+            using (Bitmap oFile = new Bitmap(sFile))
+            {
+                return new Bitmap(oFile);
+            }
+        }
+
+        private static void AssertWholeWindow(Bitmap oPng)
+        {
+            Assert.Equal(oWindowBounds.Size, oPng.Size);
+            foreach (Point p in new[] { new Point(0, 0), new Point(oPng.Width - 1, oPng.Height - 1), new Point(oPng.Width / 2, oPng.Height / 2) })
+            {
+                Assert.Equal(oColour.ToArgb(), oPng.GetPixel(p.X, p.Y).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void FullScreenButtonsSaveTheScreen()
+        {
+            Point pInside = new Point(oWindowBounds.X + 10, oWindowBounds.Y + 10);
+            foreach (string sButton in new[] { "btnFullscreen_Click", "btnFullScreenNoTaskbar_Click" })
+            {
+                Bitmap oPng = RunJob(oMain => Ui.Call(oMain, sButton, null, EventArgs.Empty));
+                Assert.Equal(Screen.PrimaryScreen.Bounds.Size, oPng.Size);
+                Assert.Equal(oColour.ToArgb(), oPng.GetPixel(pInside.X, pInside.Y).ToArgb());
+                Assert.NotEqual(oColour.ToArgb(), oPng.GetPixel(oWindowBounds.Right + 2, pInside.Y).ToArgb());
+            }
+        }
+
+        [Fact]
+        public void WindowPickedWithTheMouseIsSaved()
+        {
+            AssertWholeWindow(RunJob(oMain =>
+            {
+                Ui.Call(oMain, "btnWindow_Click", null, EventArgs.Empty);
+                Click(new Point(oWindowBounds.X + 50, oWindowBounds.Y + 50));
+            }));
+        }
+
+        [Fact]
+        public void ActiveWindowIsSaved()
+        {
+            AssertWholeWindow(RunJob(oMain =>
+            {
+                Ui.Call(oMain, "btnActiveWindow_Click", null, EventArgs.Empty);
+            }));
+        }
+
+        [Fact]
+        public void SelectedRectangleIsSaved()
+        {
+            // Reaches past the window's right edge, so the file shows where it was cut.
+            Rectangle oSelected = new Rectangle(oWindowBounds.X + 20, oWindowBounds.Y + 30, 300, 120);
+            Bitmap oPng = RunJob(oMain =>
+            {
+                // The picker is modal, so it is driven from a timer while ShowDialog waits.
+                Timer tmrPick = new Timer();
+                tmrPick.Interval = 300;
+                tmrPick.Tick += (s, e) =>
+                {
+                    frmRectAreaSelection oPicker = Application.OpenForms.OfType<frmRectAreaSelection>().FirstOrDefault();
+                    if (oPicker != null && oPicker.Visible)
+                    {
+                        tmrPick.Stop();
+                        Ui.Get<Panel>(oPicker, "p").Bounds = oSelected;
+                        Ui.Call(oPicker, "btnSave_Click", null, EventArgs.Empty);
+                    }
+                };
+                tmrPick.Start();
+                Ui.Call(oMain, "btnSelectRect_Click", null, EventArgs.Empty);
+                tmrPick.Dispose();
+            });
+            Assert.Equal(oSelected.Size, oPng.Size);
+            Assert.Equal(oColour.ToArgb(), oPng.GetPixel(0, 0).ToArgb());
+            Assert.Equal(oColour.ToArgb(), oPng.GetPixel(oWindowBounds.Right - oSelected.X - 1, oPng.Height - 1).ToArgb());
+            Assert.NotEqual(oColour.ToArgb(), oPng.GetPixel(oWindowBounds.Right - oSelected.X, oPng.Height - 1).ToArgb());
+        }
+
+        [Fact]
+        public void ScrollingCaptureSavesThePickedWindow()
+        {
+            AssertWholeWindow(RunJob(oMain =>
+            {
+                Ui.Call(oMain, "btnCaptureScrolling_Click", null, EventArgs.Empty);
+                Click(new Point(oWindowBounds.X + 50, oWindowBounds.Y + 50));
+                Ui.WaitFor(() => Directory.Exists(Program.sRecordingLocation) && Directory.GetFiles(Program.sRecordingLocation, "*.png").Length > 0, 5000);
+                // The job saves a page every second until the program ends.
+                Ui.Get<Timer>(oMain, "tmrscrollingwindow").Enabled = false;
+            }));
+        }
+
+        [Fact]
+        public void RectanglesFollowTheScreenPixelsAndSizesStayWithinTheirMaximum()
+        {
+            Ui.Run(() =>
+            {
+                Rectangle oScreen = Screen.PrimaryScreen.Bounds;
+                Rectangle r = new Rectangle(10, 20, 100, 50);
+                Program.nActualWidthWithoutScale = 0;
+                Program.nActualHeightWithoutScale = 0;
+                cScreenshot.ScaleRectangle(ref r);
+                Assert.Equal(new Rectangle(10, 20, 100, 50), r);
+
+                Program.nActualWidthWithoutScale = oScreen.Width * 2;
+                Program.nActualHeightWithoutScale = oScreen.Height * 3 / 2;
+                cScreenshot.ScaleRectangle(ref r);
+                Assert.Equal(new Rectangle(20, 30, 200, 75), r);
+                Program.nActualWidthWithoutScale = oScreen.Width;
+                Program.nActualHeightWithoutScale = oScreen.Height;
+
+                Assert.Equal(800, cScreenshot.CorrectHeightWidth(900, 800));
+                Assert.Equal(700, cScreenshot.CorrectHeightWidth(700, 800));
+            });
+        }
+    }
+}
