@@ -24,12 +24,10 @@ namespace ScreenRecorder.Tests
         {
             Ui.Run(() =>
             {
-                frmMain oMain = new frmMain();
+                frmMain oMain = Ui.NewMainWindow();
                 frmRectAreaSelection oPicker = new frmRectAreaSelection();
                 try
                 {
-                    oMain.Show();
-                    Ui.Pump(300);
                     Ui.Get<ToolStripMenuItem>(oMain, "mnu640x480").PerformClick();
                     Panel p = Ui.Get<Panel>(oMain.oAreaSelection, "p");
                     int nLeft = (Program.GetPrimaryBoundsWidth() - 640) / 2;
@@ -59,26 +57,28 @@ namespace ScreenRecorder.Tests
             });
         }
 
+        /// <summary>
+        /// The webcam button turns the preview on and off inside the area.
+        /// </summary>
         [Fact]
-        public void WebcamPreviewShowsInsideTheAreaWhileTheWebcamIsOn()
+        public void WebcamButtonShowsThePreviewInsideTheArea()
         {
             Ui.Run(() =>
             {
-                frmMain oMain = new frmMain();
+                frmMain oMain = Ui.NewMainWindow();
                 frmRectAreaSelection oArea = null;
                 try
                 {
-                    oMain.Show();
-                    Ui.Pump(300);
                     Ui.Get<ToolStripMenuItem>(oMain, "mnu800x600").PerformClick();
                     oArea = oMain.oAreaSelection;
                     Panel p = Ui.Get<Panel>(oArea, "p");
                     // The stand-in camera draws its frame as a panel inside the preview's container.
                     System.Func<Control> fFrame = () => Program.oWebcam.oContainer?.Controls.Cast<Control>().FirstOrDefault(o => o.Name == "StandInVideoWindow" && o.Visible);
 
-                    Program.bRecordWebcam = true;
-                    oMain.ShowHideWebcam();
+                    Program.bRecordWebcam = false;
+                    Ui.Call(oMain, "btnWebcamIcon_Click", null, System.EventArgs.Empty);
                     Ui.Pump(100);
+                    Assert.True(Program.bRecordWebcam);
                     Assert.NotNull(fFrame());
                     Assert.True(p.RectangleToScreen(p.ClientRectangle).Contains(fFrame().RectangleToScreen(fFrame().ClientRectangle)));
 
@@ -86,8 +86,7 @@ namespace ScreenRecorder.Tests
                     Ui.Get<ToolStripMenuItem>(oMain, "mnu400x300").PerformClick();
                     Assert.True(p.RectangleToScreen(p.ClientRectangle).Contains(fFrame().RectangleToScreen(fFrame().ClientRectangle)));
 
-                    Program.bRecordWebcam = false;
-                    oMain.ShowHideWebcam();
+                    Ui.Call(oMain, "btnWebcamBtn_Click", null, System.EventArgs.Empty);
                     Ui.Pump(100);
                     Assert.Null(fFrame());
                     Assert.DoesNotContain(p.Controls.Cast<Control>(), o => o.Visible);

@@ -44,7 +44,7 @@ namespace ScreenRecorder.Tests
                 Ui.Call(oActions, "btnStop_Click", null, EventArgs.Empty);
                 Assert.True(Ui.WaitFor(() => bStopped, 60000));
                 Assert.True(Ui.WaitFor(() => Ui.Get<System.Windows.Forms.Panel>(Program.ofrmFinish, "pnlSaved").Visible, 5000));
-                Program.ofrmFinish.Close();
+                Ui.Call(Program.ofrmFinish, "btnClose_Click", null, EventArgs.Empty);
                 return Program.sCurrentVideoFileName;
             }
             finally

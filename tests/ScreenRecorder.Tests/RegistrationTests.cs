@@ -27,7 +27,7 @@ namespace ScreenRecorder.Tests
                 Ui.Run(() =>
                 {
                     frmMain oMain = new frmMain();
-                    List<string> lstSeen = Answer(oForm =>
+                    List<string> lstSeen = Ui.Answer(oForm =>
                     {
                         RegControl oRegControl = Ui.Get<RegControl>(oForm, "regCont");
                         if (oRegControl.SEnteredKey == string.Empty)
@@ -96,7 +96,7 @@ namespace ScreenRecorder.Tests
             {
                 frmMain oMain = new frmMain();
                 bool bBackgroundShown = false;
-                List<string> lstSeen = Answer(oForm =>
+                List<string> lstSeen = Ui.Answer(oForm =>
                 {
                     if (oForm is frmRegisterNag1)
                     {
@@ -134,7 +134,7 @@ namespace ScreenRecorder.Tests
                 Ui.Run(() =>
                 {
                     frmMain oMain = new frmMain();
-                    List<string> lstSeen = Answer(oForm => oForm.Close(), () => Ui.Call(oMain, "mnuCheckForUpdate_Click", oMain, EventArgs.Empty));
+                    List<string> lstSeen = Ui.Answer(oForm => oForm.Close(), () => Ui.Call(oMain, "mnuCheckForUpdate_Click", oMain, EventArgs.Empty));
                     oMain.Close();
                     Assert.Equal(new[] { string.Format(sExpected, sOwnVersion) }, lstSeen);
                 });
@@ -174,49 +174,6 @@ namespace ScreenRecorder.Tests
             Assert.StartsWith("Listening on", oService.StandardOutput.ReadLine());
             Program.sServiceUrl = sUrl;
             return oService;
-        }
-
-        /// <summary>
-        /// On the UI thread: runs oStart, which opens dialogs, and every 100 ms hands the
-        /// topmost dialog of the program to oAct, noting its name or, for a MessageBox, its
-        /// text, which it closes. Returns what was seen in order.
-        /// </summary>
-        private static List<string> Answer(Action<Form> oAct, Action oStart)
-        {
-            List<string> lstSeen = new List<string>();
-            Form oLast = null;
-            Timer oTimer = new Timer();
-            oTimer.Interval = 100;
-            oTimer.Tick += (s, e) =>
-            {
-                Form oForm = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && !(o is frmMain) && !(o is frmModalBackground));
-                if (oForm == null)
-                {
-                    return;
-                }
-                if (oForm.GetType().Name == "MessageBoxForm")
-                {
-                    lstSeen.Add(Ui.Get<string>(oForm, "msgbox_text"));
-                    oForm.Close();
-                    return;
-                }
-                if (oForm != oLast)
-                {
-                    lstSeen.Add(oForm.GetType().Name);
-                    oLast = oForm;
-                }
-                oAct(oForm);
-            };
-            oTimer.Start();
-            try
-            {
-                oStart();
-            }
-            finally
-            {
-                oTimer.Stop();
-            }
-            return lstSeen;
         }
 
         #endregion

@@ -79,8 +79,8 @@ namespace ScreenRecorder.Tests
                         Directory.Delete(Program.sRecordingLocation, true);
                     }
                     Program.bOpenFileAfterCapture = false;
-                    frmMain oMain = new frmMain();
-                    oMain.Show();
+                    frmMain oMain = Ui.NewMainWindow();
+                    Ui.Get<TabButton3State>(oMain, "tabScreenshots").PerformClick();
                     Assert.True(Ui.WaitFor(() => ScreenPixel(new Point(oWindowBounds.X + 1, oWindowBounds.Y + 1)).ToArgb() == oColour.ToArgb(), 10000));
                     Ui.Pump(300);
                     try
@@ -91,7 +91,7 @@ namespace ScreenRecorder.Tests
                     }
                     finally
                     {
-                        oMain.Close();
+                        Ui.CloseMainWindow(oMain);
                     }
                 });
             }
@@ -160,8 +160,8 @@ namespace ScreenRecorder.Tests
                 tmrPick.Interval = 300;
                 tmrPick.Tick += (s, e) =>
                 {
-                    frmRectAreaSelection oPicker = Application.OpenForms.OfType<frmRectAreaSelection>().FirstOrDefault();
-                    if (oPicker != null && oPicker.Visible)
+                    frmRectAreaSelection oPicker = Application.OpenForms.OfType<frmRectAreaSelection>().FirstOrDefault(o => o.Modal);
+                    if (oPicker != null)
                     {
                         tmrPick.Stop();
                         Ui.Get<Panel>(oPicker, "p").Bounds = oSelected;
