@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -157,6 +159,53 @@ namespace ScreenRecorder.Tests
                 Ui.Call(Program.ofrmFinish, "btnClose_Click", null, EventArgs.Empty);
                 Ui.CloseMainWindow(oMain);
             });
+        }
+
+        /// <summary>
+        /// A language chosen in the flag's menu is saved and the program starts again with it.
+        /// The program runs as its own process here, so that it can restart.
+        /// </summary>
+        [Fact]
+        public void LanguageChoiceRestartsTheProgramWithIt()
+        {
+            string sHome = Path.Combine(Ui.sHome, "language");
+            if (Directory.Exists(sHome))
+            {
+                Directory.Delete(sHome, true);
+            }
+            Directory.CreateDirectory(sHome);
+            string sExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ScreenRecorder.exe");
+            ProcessStartInfo oInfo = new ProcessStartInfo("mono", "\"" + sExe + "\"") { UseShellExecute = false };
+            oInfo.EnvironmentVariables["HOME"] = sHome;
+            Process oFirst = Process.Start(oInfo);
+            try
+            {
+                Ui.Run(() =>
+                {
+                    // Both windows are 812x252 and centred; the nag's Register button is green.
+                    Point pWindow = new Point((Program.GetPrimaryBoundsWidth() - 812) / 2, (Program.GetPrimaryBoundsHeight() - 252) / 2);
+                    Func<bool> fNagShown = () => Ui.ScreenPixel(new Point(pWindow.X + 540, pWindow.Y + 205)) == Color.FromArgb(2, 138, 0);
+                    Assert.True(Ui.WaitFor(fNagShown, 30000));
+                    Ui.Click(new Point(pWindow.X + 460, pWindow.Y + 215));
+                    Assert.True(Ui.WaitFor(() => !fNagShown(), 5000));
+
+                    Ui.Click(new Point(pWindow.X + 727, pWindow.Y + 15));
+                    // The seventh item is Deutsch.
+                    for (int i = 0; i < 7; i++)
+                    {
+                        Ui.Key(0xff54);
+                    }
+                    Ui.Key(0xff0d);
+                    Assert.True(Ui.WaitFor(() => oFirst.HasExited, 15000));
+                    Assert.True(Ui.WaitFor(fNagShown, 30000));
+                });
+                Assert.Matches("name=\"LanguageCode\"\\s+type=\"string\">de<", File.ReadAllText(Path.Combine(sHome, ".mono/registry/CurrentUser/software/ixdalia/screenrecorder/values.xml")));
+            }
+            finally
+            {
+                // The started program and the one it restarted.
+                Process.Start("pkill", "-f \"" + sExe + "\"").WaitForExit();
+            }
         }
     }
 }

@@ -21,46 +21,6 @@ namespace ScreenRecorder.Tests
         private static readonly Rectangle oWindowBounds = new Rectangle(120, 40, 300, 200);
 
         /// <summary>
-        /// A real button press and release, as the user makes it, through the X test extension
-        /// (libXtst, installed with x11-utils).
-        /// </summary>
-        [DllImport("libX11.so.6")]
-        private static extern IntPtr XOpenDisplay(IntPtr sName);
-        [DllImport("libX11.so.6")]
-        private static extern int XFlush(IntPtr ptrDisplay);
-        [DllImport("libX11.so.6")]
-        private static extern int XCloseDisplay(IntPtr ptrDisplay);
-        [DllImport("libXtst.so.6")]
-        private static extern int XTestFakeButtonEvent(IntPtr ptrDisplay, uint nButton, bool bPress, ulong nDelay);
-
-        private static void Click(Point p)
-        {
-            IntPtr ptrDisplay = XOpenDisplay(IntPtr.Zero);
-            // The pointer comes from elsewhere, as from the button the user pressed.
-            Cursor.Position = new Point(p.X + 400, p.Y + 400);
-            Ui.Pump(100);
-            Cursor.Position = p;
-            Ui.Pump(300);
-            XTestFakeButtonEvent(ptrDisplay, 1, true, 0);
-            XFlush(ptrDisplay);
-            Ui.Pump(200);
-            XTestFakeButtonEvent(ptrDisplay, 1, false, 0);
-            XCloseDisplay(ptrDisplay);
-        }
-
-        private static Color ScreenPixel(Point p)
-        {
-            using (Bitmap oPixel = new Bitmap(1, 1))
-            {
-                using (Graphics g = Graphics.FromImage(oPixel))
-                {
-                    g.CopyFromScreen(p, Point.Empty, new Size(1, 1));
-                }
-                return oPixel.GetPixel(0, 0);
-            }
-        }
-
-        /// <summary>
         /// Runs the job on a shown main window beside the coloured window, with the recording
         /// folder empty, and returns the one PNG the job wrote.
         /// </summary>
@@ -81,7 +41,7 @@ namespace ScreenRecorder.Tests
                     Program.bOpenFileAfterCapture = false;
                     frmMain oMain = Ui.NewMainWindow();
                     Ui.Get<TabButton3State>(oMain, "tabScreenshots").PerformClick();
-                    Assert.True(Ui.WaitFor(() => ScreenPixel(new Point(oWindowBounds.X + 1, oWindowBounds.Y + 1)).ToArgb() == oColour.ToArgb(), 10000));
+                    Assert.True(Ui.WaitFor(() => Ui.ScreenPixel(new Point(oWindowBounds.X + 1, oWindowBounds.Y + 1)).ToArgb() == oColour.ToArgb(), 10000));
                     Ui.Pump(300);
                     try
                     {
@@ -135,7 +95,7 @@ namespace ScreenRecorder.Tests
             AssertWholeWindow(RunJob(oMain =>
             {
                 Ui.Call(oMain, "btnWindow_Click", null, EventArgs.Empty);
-                Click(new Point(oWindowBounds.X + 50, oWindowBounds.Y + 50));
+                Ui.Click(new Point(oWindowBounds.X + 50, oWindowBounds.Y + 50));
             }));
         }
 
@@ -184,7 +144,7 @@ namespace ScreenRecorder.Tests
             AssertWholeWindow(RunJob(oMain =>
             {
                 Ui.Call(oMain, "btnCaptureScrolling_Click", null, EventArgs.Empty);
-                Click(new Point(oWindowBounds.X + 50, oWindowBounds.Y + 50));
+                Ui.Click(new Point(oWindowBounds.X + 50, oWindowBounds.Y + 50));
                 Ui.WaitFor(() => Directory.Exists(Program.sRecordingLocation) && Directory.GetFiles(Program.sRecordingLocation, "*.png").Length > 0, 5000);
                 // The job saves a page every second until the program ends.
                 Ui.Get<Timer>(oMain, "tmrscrollingwindow").Enabled = false;
