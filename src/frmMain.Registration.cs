@@ -178,9 +178,11 @@ namespace ScreenRecorder
                     }
                 }
 
+                // A version may carry build or pre-release text after a '+' or '-', which Version
+                // can't read.
                 string sNewVersion = Convert.ToString(oAnswer["version"]);
-                Version oNewVersion = new Version(sNewVersion);
-                Version oThisVersion = new Version(Application.ProductVersion);
+                Version oNewVersion = new Version(sNewVersion.Split('+', '-')[0]);
+                Version oThisVersion = new Version(Application.ProductVersion.Split('+', '-')[0]);
                 if (oNewVersion > oThisVersion)
                 {
                     if (MessageBox.Show(string.Format("Version {0} of {1} is available. Do you want to open its download page?", sNewVersion, Program.sApplicationName), Program.sApplicationName, MessageBoxButtons.YesNo, MessageBoxIcon.Information) == DialogResult.Yes)

@@ -123,7 +123,7 @@ namespace ScreenRecorder.Tests
         public void CheckForUpdateTellsNewerSameOrUnreachable(string sServiceVersion, string sExpected)
         {
             string sOwnVersion = null;
-            Ui.Run(() => sOwnVersion = new Version(Application.ProductVersion).ToString());
+            Ui.Run(() => sOwnVersion = new Version(Application.ProductVersion.Split('+', '-')[0]).ToString());
             Process oService = sServiceVersion == null ? null : StartService(sServiceVersion == "same" ? sOwnVersion : sServiceVersion);
             if (oService == null)
             {
