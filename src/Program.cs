@@ -206,7 +206,8 @@ namespace ScreenRecorder
 
                 LoadSettings();
 
-                Application.EnableVisualStyles();
+                // No visual styles: frmFinish colours its progress bar with window messages that
+                // Windows honours only on a bar without them.
                 Application.SetCompatibleTextRenderingDefault(false);
                 Application.Run(new frmMain());
             }
