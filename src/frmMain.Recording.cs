@@ -275,7 +275,6 @@ namespace ScreenRecorder
                     lstAudioFiles.Add(outputFilename);
                 }
                 writer.Write(e.Buffer, 0, e.BytesRecorded);
-                bPreviousHasData = e.BytesRecorded > 0;
             }
             catch (Exception ex)
             {
@@ -492,9 +491,10 @@ namespace ScreenRecorder
                     int nAudioInputs = lstInputs.Count - nFirstAudio;
                     if (nAudioInputs > 0)
                     {
+                        sbParams.Append(" -filter_complex \"");
                         for (int i = nFirstAudio; i < lstInputs.Count; i++)
                         {
-                            sbParams.Append(i == nFirstAudio ? " -filter_complex \"" : "").Append("[" + i + ":a]");
+                            sbParams.Append("[" + i + ":a]");
                         }
                         sbParams.Append("amix=inputs=" + nAudioInputs + ":duration=longest[a]\" -map \"[a]\"");
                         sbParams.Append(Program.bAudioOnly ? " -c:a libmp3lame -b:a 128k" : " -c:a aac -b:a 128k");
