@@ -31,8 +31,8 @@ namespace ScreenRecorder
 
         /// <summary>
         /// Keeps the area this recording uses, clears what an earlier recording left, hides the
-        /// main window and shows the action bar, which counts down and then calls
-        /// StartActualRecording.
+        /// main window and the area's marks and shows the action bar, which counts down and then
+        /// calls StartActualRecording.
         /// </summary>
         private void StartRecording()
         {
@@ -52,6 +52,10 @@ namespace ScreenRecorder
                 bRecordingPaused = false;
 
                 this.Hide();
+                if (oAreaSelection != null && !oAreaSelection.IsDisposed)
+                {
+                    oAreaSelection.HideForRecording();
+                }
 
                 oActions = new frmActions();
                 oActions.SetHandlerForShortcutKeys();

@@ -19,6 +19,11 @@ namespace ScreenRecorder
         /// ignore movement while it is false, so hovering over a handle changes nothing.
         /// </summary>
         private bool bResizeProgress;
+        /// <summary>
+        /// Set at the end of the load, so that the 800x600 area the form loads with is not
+        /// reported as the recording area.
+        /// </summary>
+        private bool bLoaded;
 
         private Label lblBottomRight = new Label();
         private Label lblTopRight = new Label();
@@ -36,7 +41,9 @@ namespace ScreenRecorder
         private Label lblBottomBorder = new Label();
 
         /// <summary>
-        /// Pointer position at mouse down, in the pressed handle's own coordinates.
+        /// Pointer position at mouse down, on the screen. The travel is measured from the screen
+        /// position because a hidden handle that holds the capture gets its moves in another
+        /// window's coordinates under Mono.
         /// </summary>
         private Point pStartPoint = new Point();
         /// <summary>
@@ -123,6 +130,35 @@ namespace ScreenRecorder
         }
 
         /// <summary>
+        /// While a video is recorded the overlay shows nothing of its own. With the webcam preview
+        /// shown it stays on screen, as the preview is what puts the camera into the video, and
+        /// only the handles and the outline go; otherwise the whole overlay is hidden.
+        /// ShowAreaSelection brings them back after the save.
+        /// </summary>
+        public void HideForRecording()
+        {
+            try
+            {
+                if (picWebcam.Visible)
+                {
+                    HideLabels();
+                    lblLeftBorder.Visible = false;
+                    lblRightBorder.Visible = false;
+                    lblTopBorder.Visible = false;
+                    lblBottomBorder.Visible = false;
+                }
+                else
+                {
+                    this.Hide();
+                }
+            }
+            catch (Exception ex)
+            {
+                Program.oErrorLog.Write("HideForRecording", ex.Message, "frmRectAreaSelection");
+            }
+        }
+
+        /// <summary>
         /// Leaves dragging mode. Places the nine 8x8 handles on the rectangle's corners, edge
         /// midpoints and center, lays out the borders, then repositions the action panel. Example:
         /// rectangle at (0,0) 800x600: the bottom-right handle goes to (792,592) and the
@@ -189,13 +225,13 @@ namespace ScreenRecorder
                     // Runs last so the action panel is placed from the final rectangle bounds and
                     // handle layout.
                     PositionControls();
-                    // A handle's MouseUp calls this before it clears bResizeProgress, so only a user
-                    // drag of the recording area (frmMain's oAreaSelection, not the screenshot
-                    // picker) is reported. The flag is cleared first because the report resizes the
-                    // area again through nTxtWidth/nTxtHeight, which calls back here.
-                    if (bResizeProgress && Program.oMainForm.oAreaSelection == this)
+                    // Each new area of the recording overlay (frmMain's oAreaSelection, not the
+                    // screenshot picker), whatever changed it, is reported once the form has loaded
+                    // and is the one recorded; a full-screen area is not a custom area. The report
+                    // sets nTxtWidth/nTxtHeight, which resize the area again and call back here
+                    // until the boxes hold this area.
+                    if (bLoaded && !Program.bFullScreen && Program.oMainForm.oAreaSelection == this)
                     {
-                        bResizeProgress = false;
                         Program.oMainForm.UpdateCustomResolution(p.Width, p.Height, p.Left, p.Top);
                     }
             }
@@ -312,7 +348,7 @@ namespace ScreenRecorder
             try
             {
                 // No location snapshot is taken here because this corner changes only the size.
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pCurrentSize = p.Size;
                 // Capture sends mouse messages to this handle while the button is held, so moves
                 // outside its 8-pixel square still reach the move handler. Capture is taken before
@@ -340,10 +376,9 @@ namespace ScreenRecorder
             }
         }
         /// <summary>
-        /// While a handle is dragged it stays where it was at mouse down, because handles are only
-        /// repositioned on mouse up. So e.X - pStartPoint.X is the total pointer travel since the
-        /// press, not a per-event delta. Example: pressed at (4,4), pointer now at (54,-16), start
-        /// size 800x600: s becomes 850x580.
+        /// Cursor.Position - pStartPoint is the total pointer travel since the press, not a
+        /// per-event delta. Example: pressed at (796,596), pointer now at (846,576), start size
+        /// 800x600: s becomes 850x580.
         /// </summary>
         private void lblBottomRight_MouseMove(object sender, MouseEventArgs e)
         {
@@ -351,8 +386,8 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffX = e.X - pStartPoint.X;
-                    int nDiffY = e.Y - pStartPoint.Y;
+                    int nDiffX = Cursor.Position.X - pStartPoint.X;
+                    int nDiffY = Cursor.Position.Y - pStartPoint.Y;
                     Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height + nDiffY);
                     int nNewHeight = s.Height;
                     int nNewWidth = s.Width;
@@ -390,7 +425,7 @@ namespace ScreenRecorder
         {
             try
             {
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pPanelStartPoint = p.Location;
                 pCurrentSize = p.Size;
                 lblTopRight.Capture = true;
@@ -426,8 +461,8 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffX = e.X - pStartPoint.X;
-                    int nDiffY = e.Y - pStartPoint.Y;
+                    int nDiffX = Cursor.Position.X - pStartPoint.X;
+                    int nDiffY = Cursor.Position.Y - pStartPoint.Y;
                     Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height - nDiffY);
                     int nNewHeight = s.Height;
                     int nNewWidth = s.Width;
@@ -463,7 +498,7 @@ namespace ScreenRecorder
         {
             try
             {
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pPanelStartPoint = p.Location;
                 pCurrentSize = p.Size;
                 lblTopLeft.Capture = true;
@@ -498,8 +533,8 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffX = e.X - pStartPoint.X;
-                    int nDiffY = e.Y - pStartPoint.Y;
+                    int nDiffX = Cursor.Position.X - pStartPoint.X;
+                    int nDiffY = Cursor.Position.Y - pStartPoint.Y;
                     Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height - nDiffY);
                     int nNewHeight = s.Height;
                     int nNewWidth = s.Width;
@@ -535,7 +570,7 @@ namespace ScreenRecorder
         {
             try
             {
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pPanelStartPoint = p.Location;
                 pCurrentSize = p.Size;
                 lblBottomLeft.Capture = true;
@@ -570,8 +605,8 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffX = e.X - pStartPoint.X;
-                    int nDiffY = e.Y - pStartPoint.Y;
+                    int nDiffX = Cursor.Position.X - pStartPoint.X;
+                    int nDiffY = Cursor.Position.Y - pStartPoint.Y;
                     Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height + nDiffY);
                     int nNewHeight = s.Height;
                     int nNewWidth = s.Width;
@@ -604,7 +639,7 @@ namespace ScreenRecorder
         {
             try
             {
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pPanelStartPoint = p.Location;
                 pCurrentSize = p.Size;
                 lblBottom.Capture = true;
@@ -635,7 +670,7 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffY = e.Y - pStartPoint.Y;
+                    int nDiffY = Cursor.Position.Y - pStartPoint.Y;
                     Size s = new Size(pCurrentSize.Width, pCurrentSize.Height + nDiffY);
                     int nNewHeight = s.Height;
 
@@ -662,7 +697,7 @@ namespace ScreenRecorder
         {
             try
             {
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pPanelStartPoint = p.Location;
                 pCurrentSize = p.Size;
                 lblRight.Capture = true;
@@ -693,7 +728,7 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffX = (e.X - pStartPoint.X);
+                    int nDiffX = (Cursor.Position.X - pStartPoint.X);
                     Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height);
                     int nNewWidth = s.Width;
                     if (nNewWidth < p.MinimumSize.Width)
@@ -719,7 +754,7 @@ namespace ScreenRecorder
         {
             try
             {
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pPanelStartPoint = p.Location;
                 pCurrentSize = p.Size;
                 lblTop.Capture = true;
@@ -754,7 +789,7 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffY = e.Y - pStartPoint.Y;
+                    int nDiffY = Cursor.Position.Y - pStartPoint.Y;
                     Size s = new Size(pCurrentSize.Width, pCurrentSize.Height - nDiffY);
                     int nNewHeight = s.Height;
                     if (nNewHeight < p.MinimumSize.Height)
@@ -781,7 +816,7 @@ namespace ScreenRecorder
         {
             try
             {
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pPanelStartPoint = p.Location;
                 pCurrentSize = p.Size;
                 lblLeft.Capture = true;
@@ -816,7 +851,7 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffX = (e.X - pStartPoint.X);
+                    int nDiffX = (Cursor.Position.X - pStartPoint.X);
                     Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height);
                     int nNewWidth = s.Width;
                     if (nNewWidth < p.MinimumSize.Width)
@@ -843,7 +878,7 @@ namespace ScreenRecorder
         {
             try
             {
-                pStartPoint = new Point(e.X, e.Y);
+                pStartPoint = Cursor.Position;
                 pPanelStartPoint = p.Location;
                 pCurrentSize = p.Size;
                 lblCenter.Capture = true;
@@ -878,8 +913,8 @@ namespace ScreenRecorder
             {
                 if (bResizeProgress == true)
                 {
-                    int nDiffY = (e.Y - pStartPoint.Y);
-                    int nDiffX = (e.X - pStartPoint.X);
+                    int nDiffY = (Cursor.Position.Y - pStartPoint.Y);
+                    int nDiffX = (Cursor.Position.X - pStartPoint.X);
                     int nNewLeft = pPanelStartPoint.X + nDiffX;
                     int nNewTop = pPanelStartPoint.Y + nDiffY;
                     if (nNewLeft < 0)
@@ -1282,6 +1317,7 @@ namespace ScreenRecorder
                     this.btnSave.TextLeft = 23;
                 }
                 ShowLabelsAndPosition();
+                bLoaded = true;
                 this.Cursor = Cursors.Arrow;
                 bShowRect = true;
                 lblTitle.Text = Program.sApplicationNameWithoutIxdalia.ToUpper();

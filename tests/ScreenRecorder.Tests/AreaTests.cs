@@ -8,19 +8,20 @@ namespace ScreenRecorder.Tests
     public class AreaTests
     {
         /// <summary>
-        /// Drags a handle of the area form the way the mouse does: down, move, up, in the handle's
-        /// own coordinates.
+        /// Drags a handle of the area form with the real pointer, from the handle's middle.
         /// </summary>
         private static void Drag(frmRectAreaSelection oArea, string sHandle, int nDx, int nDy)
         {
-            Label oHandle = Ui.Get<Label>(oArea, sHandle);
-            Ui.Call(oHandle, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 4, 4, 0));
-            Ui.Call(oHandle, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 4 + nDx, 4 + nDy, 0));
-            Ui.Call(oHandle, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 4 + nDx, 4 + nDy, 0));
+            Point pStart = Ui.Get<Label>(oArea, sHandle).PointToScreen(new Point(4, 4));
+            Ui.Drag(pStart, new Point(pStart.X + nDx, pStart.Y + nDy));
         }
 
+        /// <summary>
+        /// Handles dragged with the pointer resize and move the area; the W/H boxes and the area
+        /// recorded follow.
+        /// </summary>
         [Fact]
-        public void AreaFollowsPresetsAndReportsHandleDrags()
+        public void HandleDragsResizeAndMoveTheRecordedArea()
         {
             Ui.Run(() =>
             {
@@ -29,30 +30,33 @@ namespace ScreenRecorder.Tests
                 try
                 {
                     Ui.Get<ToolStripMenuItem>(oMain, "mnu640x480").PerformClick();
+                    // The window is moved out of the way of the handles, as a user would.
+                    oMain.Location = Point.Empty;
                     Panel p = Ui.Get<Panel>(oMain.oAreaSelection, "p");
                     int nLeft = (Program.GetPrimaryBoundsWidth() - 640) / 2;
                     int nTop = (Program.GetPrimaryBoundsHeight() - 480) / 2;
                     Assert.Equal(new Rectangle(nLeft, nTop, 640, 480), p.Bounds);
 
-                    Drag(oMain.oAreaSelection, "lblBottomRight", 40, 20);
-                    Drag(oMain.oAreaSelection, "lblCenter", -30, -10);
-                    Assert.Equal(new Rectangle(nLeft - 30, nTop - 10, 680, 500), p.Bounds);
-                    Assert.Equal(680, (int)Ui.Get<NumericUpDown>(oMain, "nTxtWidth").Value);
-                    Assert.Equal(500, (int)Ui.Get<NumericUpDown>(oMain, "nTxtHeight").Value);
-                    Assert.Equal(new[] { 680, 500, nLeft - 30, nTop - 10 }, new[] { Program.nCustomResWidth, Program.nCustomResHeight, Program.nOffSetX, Program.nOffsetY });
+                    Drag(oMain.oAreaSelection, "lblBottomRight", -100, -60);
+                    Drag(oMain.oAreaSelection, "lblCenter", 50, 40);
+                    Assert.Equal(new Rectangle(nLeft + 50, nTop + 40, 540, 420), p.Bounds);
+                    Assert.Equal(540, (int)Ui.Get<NumericUpDown>(oMain, "nTxtWidth").Value);
+                    Assert.Equal(420, (int)Ui.Get<NumericUpDown>(oMain, "nTxtHeight").Value);
+                    Assert.Equal(new[] { 540, 420, nLeft + 50, nTop + 40 }, new[] { Program.nSelectedResWidth, Program.nSelectedResHeight, Program.nOffSetX, Program.nOffsetY });
+                    Assert.Equal(new[] { 540, 420, nLeft + 50, nTop + 40 }, new[] { Program.nCustomResWidth, Program.nCustomResHeight, Program.nCustomOffSetX, Program.nCustomOffsetY });
 
                     // The screenshot picker is the same form, but its drags are not the recording area.
                     oPicker.Show();
                     Drag(oPicker, "lblBottomRight", 50, 50);
+                    Assert.Equal(new Size(850, 650), Ui.Get<Panel>(oPicker, "p").Size);
                     Assert.True(Ui.Get<Panel>(oPicker, "pActions").Visible);
                     Assert.False(Ui.Get<Panel>(oMain.oAreaSelection, "pActions").Visible);
-                    Assert.Equal(680, Program.nCustomResWidth);
+                    Assert.Equal(540, Program.nCustomResWidth);
                 }
                 finally
                 {
                     oPicker.Close();
-                    oMain.oAreaSelection?.Close();
-                    oMain.Close();
+                    Ui.CloseMainWindow(oMain);
                 }
             });
         }

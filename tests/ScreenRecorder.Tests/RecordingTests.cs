@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ScreenRecorder.Tests
@@ -90,6 +92,35 @@ namespace ScreenRecorder.Tests
             return m.Groups[1].Value == "-inf" ? -200 : double.Parse(m.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
         }
 
+        /// <summary>
+        /// How many pixels of the file's frame at one second match.
+        /// </summary>
+        private static int FramePixels(string sFile, Func<Color, bool> fMatch)
+        {
+            string sFrame = Path.Combine(sFolder, "frame.png");
+            RunTool("ffmpeg", "-y -v error -ss 1 -i \"" + sFile + "\" -frames:v 1 \"" + sFrame + "\"", false);
+            int nCount = 0;
+            using (Bitmap oFrame = new Bitmap(sFrame))
+            {
+                for (int x = 0; x < oFrame.Width; x++)
+                {
+                    for (int y = 0; y < oFrame.Height; y++)
+                    {
+                        nCount += fMatch(oFrame.GetPixel(x, y)) ? 1 : 0;
+                    }
+                }
+            }
+            return nCount;
+        }
+
+        /// <summary>
+        /// The area overlay's handles and outline are red.
+        /// </summary>
+        private static bool IsRed(Color c)
+        {
+            return c.R > 150 && c.G < 90 && c.B < 90;
+        }
+
         private static string RunTool(string sTool, string sArgs, bool bStdErr)
         {
             ProcessStartInfo oInfo = new ProcessStartInfo(sTool, sArgs) { UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true };
@@ -119,8 +150,11 @@ namespace ScreenRecorder.Tests
             {
                 frmMain oMain = Ui.NewMainWindow();
                 UseArea(false, true, false, true, false);
+                // The overlay takes the whole screen, as the full-screen choice makes it.
+                oMain.oAreaSelection.ChangeResolution();
                 string sFile = Record(oMain, 3000);
                 Ui.CloseMainWindow(oMain);
+                Assert.Equal(0, FramePixels(sFile, IsRed));
 
                 double nDuration;
                 List<string> lstStreams = Probe(sFile, out nDuration);
@@ -152,6 +186,43 @@ namespace ScreenRecorder.Tests
             });
         }
 
+        /// <summary>
+        /// A size typed in the W/H boxes is the one recorded, evened out as the encoder needs it,
+        /// and it is still the area after the save.
+        /// </summary>
+        [Fact]
+        public void TypedAreaIsRecorded()
+        {
+            Ui.Run(() =>
+            {
+                frmMain oMain = Ui.NewMainWindow();
+                try
+                {
+                    Ui.Get<ToolStripMenuItem>(oMain, "mnu640x480").PerformClick();
+                    Panel p = Ui.Get<Panel>(oMain.oAreaSelection, "p");
+                    Point pArea = p.Location;
+                    NumericUpDown nTxtWidth = Ui.Get<NumericUpDown>(oMain, "nTxtWidth");
+                    NumericUpDown nTxtHeight = Ui.Get<NumericUpDown>(oMain, "nTxtHeight");
+                    nTxtWidth.Focus();
+                    nTxtWidth.Text = "501";
+                    nTxtHeight.Focus();
+                    nTxtHeight.Text = "377";
+                    Ui.Get<Control>(oMain, "btnRecordIcon").Focus();
+                    Ui.Pump(200);
+                    Assert.Equal(new Rectangle(pArea, new Size(502, 378)), p.Bounds);
+
+                    string sFile = Record(oMain, 3000);
+                    double nDuration;
+                    Assert.Equal("video 502x378", Probe(sFile, out nDuration)[0]);
+                    Assert.Equal(new Rectangle(pArea, new Size(502, 378)), Ui.Get<Panel>(oMain.oAreaSelection, "p").Bounds);
+                }
+                finally
+                {
+                    Ui.CloseMainWindow(oMain);
+                }
+            });
+        }
+
         [Fact]
         public void AudioOnlyRecordingIsAnMp3()
         {
@@ -169,16 +240,28 @@ namespace ScreenRecorder.Tests
             });
         }
 
+        /// <summary>
+        /// The program's own capture devices bring the speaker, the microphone and the webcam's
+        /// preview into a full-screen video.
+        /// </summary>
         [Fact]
-        public void DshowRecordingHoldsSpeakerAndMicrophone()
+        public void DshowRecordingHoldsSpeakerMicrophoneAndWebcam()
         {
             Ui.Run(() =>
             {
                 frmMain oMain = Ui.NewMainWindow();
                 UseArea(true, true, false, true, true);
                 Assert.Contains("Stand-in Microphone", Program.dictDshowMicDevice.Values);
+                oMain.oAreaSelection.ChangeResolution();
+                // The overlay stays on screen for the webcam's preview, without its own marks.
+                Program.bRecordWebcam = false;
+                Ui.Call(oMain, "btnWebcamIcon_Click", null, EventArgs.Empty);
                 string sFile = Record(oMain, 3000);
+                Program.bRecordWebcam = false;
                 Ui.CloseMainWindow(oMain);
+                Assert.Equal(0, FramePixels(sFile, IsRed));
+                // The stand-in camera's frame colour.
+                Assert.True(FramePixels(sFile, c => Math.Abs(c.R - 32) < 20 && Math.Abs(c.G - 96) < 20 && Math.Abs(c.B - 160) < 20) > 10000);
 
                 double nDuration;
                 Assert.Equal(new[] { "video " + Program.GetPrimaryBoundsWidth() + "x" + Program.GetPrimaryBoundsHeight(), "audio" }, Probe(sFile, out nDuration));

@@ -124,7 +124,12 @@ namespace ScreenRecorder.Tests
                     if (oPicker != null)
                     {
                         tmrPick.Stop();
-                        Ui.Get<Panel>(oPicker, "p").Bounds = oSelected;
+                        // Dragged out with the pointer: the top-left corner, then the bottom-right one.
+                        Panel p = Ui.Get<Panel>(oPicker, "p");
+                        Point pCorner = Ui.Get<Label>(oPicker, "lblTopLeft").PointToScreen(new Point(4, 4));
+                        Ui.Drag(pCorner, new Point(pCorner.X + oSelected.Left - p.Left, pCorner.Y + oSelected.Top - p.Top));
+                        pCorner = Ui.Get<Label>(oPicker, "lblBottomRight").PointToScreen(new Point(4, 4));
+                        Ui.Drag(pCorner, new Point(pCorner.X + oSelected.Right - p.Right, pCorner.Y + oSelected.Bottom - p.Bottom));
                         Ui.Call(oPicker, "btnSave_Click", null, EventArgs.Empty);
                     }
                 };
