@@ -13,6 +13,17 @@ namespace ScreenRecorder
         private const int WM_HOTKEY = 0x0312;
 
         /// <summary>
+        /// The screenshot shortcuts the Screenshots tab shows under its buttons, all on the PrtSc
+        /// key, registered as hotkeys 3 to 7: PrtSc (full screen), Ctrl+Alt+PrtSc (without the
+        /// taskbar), Shift+PrtSc (a window), Alt+PrtSc (the active window) and Ctrl+PrtSc (a
+        /// rectangle). MOD_ALT is 1, MOD_CONTROL 2 and MOD_SHIFT 4. They are fixed, so the
+        /// settings leave them alone.
+        /// </summary>
+        private const uint VK_SNAPSHOT = 0x2C;
+        private const int nFirstScreenshotHotkey = 3;
+        private static readonly uint[] aScreenshotHotkeyModifiers = { 0, 2 | 1, 4, 1, 2 };
+
+        /// <summary>
         /// Language menu item names and the language codes they choose.
         /// </summary>
         private static readonly Dictionary<string, string> oDictLanguageCodes = new Dictionary<string, string>
@@ -29,8 +40,8 @@ namespace ScreenRecorder
         #region Window
 
         /// <summary>
-        /// Start/stop (id 1) and pause/resume (id 2) hotkeys, the "show me" message of a second
-        /// start, and the webcam graph's events.
+        /// Start/stop (id 1), pause/resume (id 2) and screenshot (ids 3 to 7) hotkeys, the "show
+        /// me" message of a second start, and the webcam graph's events.
         /// </summary>
         protected override void WndProc(ref Message m)
         {
@@ -55,6 +66,12 @@ namespace ScreenRecorder
                     {
                         PauseResumeShortcutKeyPressed(this, bRecordingPaused);
                     }
+                }
+                else if (m.Msg == WM_HOTKEY && m.WParam.ToInt32() >= nFirstScreenshotHotkey && m.WParam.ToInt32() < nFirstScreenshotHotkey + aScreenshotHotkeyModifiers.Length)
+                {
+                    // A screenshot shortcut does exactly what its button does.
+                    EventHandler[] aClicks = { btnFullscreen_Click, btnFullScreenNoTaskbar_Click, btnWindow_Click, btnActiveWindow_Click, btnSelectRect_Click };
+                    aClicks[m.WParam.ToInt32() - nFirstScreenshotHotkey](this, EventArgs.Empty);
                 }
                 else if (m.Msg == (int)Win32Apis.msgShowMe)
                 {
@@ -90,6 +107,10 @@ namespace ScreenRecorder
 
                 RegisterHotKey(this.Handle, 1, Program.nStartStopShortcutModifier, Program.nStartStopShortcutKey);
                 RegisterHotKey(this.Handle, 2, Program.nPauseResumeShortcutModifier, Program.nPauseResumeShortcutKey);
+                for (int i = 0; i < aScreenshotHotkeyModifiers.Length; i++)
+                {
+                    RegisterHotKey(this.Handle, nFirstScreenshotHotkey + i, aScreenshotHotkeyModifiers[i], VK_SNAPSHOT);
+                }
 
                 CheckAndPopulateDshowDevices();
 
@@ -183,6 +204,10 @@ namespace ScreenRecorder
             {
                 UnregisterHotKey(this.Handle, 1);
                 UnregisterHotKey(this.Handle, 2);
+                for (int i = 0; i < aScreenshotHotkeyModifiers.Length; i++)
+                {
+                    UnregisterHotKey(this.Handle, nFirstScreenshotHotkey + i);
+                }
                 Program.SaveInRegistry(false);
             }
             catch (Exception ex)

@@ -77,12 +77,19 @@ namespace ScreenRecorder.Tests
         }
 
         [Fact]
-        public void FullScreenButtonsSaveTheScreen()
+        public void FullScreenButtonsAndPrtScSaveTheScreen()
         {
             Point pInside = new Point(oWindowBounds.X + 10, oWindowBounds.Y + 10);
-            foreach (string sButton in new[] { "btnFullscreen_Click", "btnFullScreenNoTaskbar_Click" })
+            Action<frmMain>[] aJobs =
             {
-                Bitmap oPng = RunJob(oMain => Ui.Call(oMain, sButton, null, EventArgs.Empty));
+                oMain => Ui.Call(oMain, "btnFullscreen_Click", null, EventArgs.Empty),
+                oMain => Ui.Call(oMain, "btnFullScreenNoTaskbar_Click", null, EventArgs.Empty),
+                // The PrtSc hotkey shown under the full-screen button.
+                oMain => Ui.Call(oMain, "WndProc", Message.Create(oMain.Handle, 0x0312, new IntPtr(3), IntPtr.Zero))
+            };
+            foreach (Action<frmMain> oJob in aJobs)
+            {
+                Bitmap oPng = RunJob(oJob);
                 Assert.Equal(Screen.PrimaryScreen.Bounds.Size, oPng.Size);
                 Assert.Equal(oColour.ToArgb(), oPng.GetPixel(pInside.X, pInside.Y).ToArgb());
                 Assert.NotEqual(oColour.ToArgb(), oPng.GetPixel(oWindowBounds.Right + 2, pInside.Y).ToArgb());
