@@ -3,10 +3,13 @@
 # Maps those inputs to Debian's ffmpeg (x11grab of $DISPLAY, a generated tone per audio device),
 # renumbers stream references to inputs accordingly, and hands the call to the real ffmpeg with exec,
 # so stdin ("q" stops a recording), stdout and stderr pass straight through.
+# As the program's own screen device it grabs without the pointer when the program's saved RecordMouse
+# (HKCU\Software\IxdaLia\ScreenRecorder, which Mono keeps under ~/.mono/registry) is False.
 import os
 import re
 import sys
 import zlib
+from xml.etree import ElementTree
 
 # The DirectShow devices this stand-in pretends to have: (friendly name, alternative name, tone Hz or None).
 VIDEO_DEVICES = [
@@ -19,6 +22,10 @@ AUDIO_DEVICES = [
     ("Stand-in Microphone",
      r"@device_cm_{33D9A762-90C8-11D0-BD43-00A0C911CE86}\\wave_{D4F3A1B2-6C5E-4F7A-8B9C-0E1D2F3A4B5C}", 1000),
 ]
+
+# The program's saved settings, HKCU\Software\IxdaLia\ScreenRecorder, as Mono keeps them.
+SETTINGS = os.path.join(os.path.expanduser("~"), ".mono", "registry", "CurrentUser", "software", "ixdalia",
+                        "screenrecorder", "values.xml")
 
 # Options kept when they stand before a dshow input (all other options there belong to the dshow input
 # and are dropped, except -framerate, which goes to x11grab).
@@ -38,6 +45,17 @@ def list_devices():
     lines.append("dummy: Immediate exit requested")
     sys.stderr.write("\n".join(lines) + "\n")
     sys.exit(1)
+
+
+def saved_setting(name):
+    """The program's saved value of one setting, or None when it has none."""
+    try:
+        for value in ElementTree.parse(SETTINGS).getroot().iter("value"):
+            if value.get("name") == name:
+                return value.text
+    except (OSError, ElementTree.ParseError):
+        pass
+    return None
 
 
 def tone_frequency(device):
@@ -80,7 +98,10 @@ def map_input(items, url, display):
     out = [t for it in items if it[0] in GLOBAL_OPTIONS for t in it]
     devices = dict(part.split("=", 1) for part in url.split(":") if "=" in part)
     if "video" in devices:
-        out += ["-f", "x11grab", "-framerate", option_value(items, "-framerate", "15"), "-i", display]
+        # The program's own screen device draws the pointer unless the program saved RecordMouse=False.
+        mouse = "0" if saved_setting("RecordMouse") == "False" else "1"
+        out += ["-f", "x11grab", "-framerate", option_value(items, "-framerate", "15"), "-draw_mouse", mouse,
+                "-i", display]
     if "audio" in devices:
         freq = tone_frequency(devices["audio"])
         out += ["-re", "-f", "lavfi", "-i", "sine=frequency=%d:sample_rate=44100" % freq]

@@ -223,6 +223,45 @@ namespace ScreenRecorder.Tests
             });
         }
 
+        /// <summary>
+        /// The pointer, parked inside the area, is in the video only while "Show Mouse Move in
+        /// Recording" is ticked and saved on the settings tab.
+        /// </summary>
+        [Fact]
+        public void PointerIsRecordedOnlyWhenChosen()
+        {
+            string sSaved = Path.Combine(Ui.sHome, ".mono/registry/CurrentUser/software/ixdalia/screenrecorder/values.xml");
+            Ui.Run(() =>
+            {
+                frmMain oMain = Ui.NewMainWindow();
+                try
+                {
+                    Ui.Get<ToolStripMenuItem>(oMain, "mnu640x480").PerformClick();
+                    Rectangle oArea = Ui.Get<Panel>(oMain.oAreaSelection, "p").Bounds;
+                    List<int> lstPointerPixels = new List<int>();
+                    foreach (bool bRecordMouse in new[] { false, true })
+                    {
+                        Ui.Get<ToolStripMenuItem>(oMain, "mnuSettings").PerformClick();
+                        Ui.Get<CheckBox>(oMain, "chkRecordMouse").Checked = bRecordMouse;
+                        Ui.Get<cCustomColorButton>(oMain, "btnSave").PerformClick();
+                        // Mono writes the registry to its file a moment after the save.
+                        Assert.True(Ui.WaitFor(() => File.Exists(sSaved) && Regex.IsMatch(File.ReadAllText(sSaved), "name=\"RecordMouse\"\\s+type=\"string\">" + bRecordMouse + "<"), 10000));
+                        Ui.Get<TabButton3State>(oMain, "tabRecordVideo").PerformClick();
+                        Cursor.Position = new Point(oArea.X + 200, oArea.Y + 150);
+                        string sFile = Record(oMain, 3000);
+                        // Here the action bar covers the area in one gray; the pointer is black and white.
+                        lstPointerPixels.Add(FramePixels(sFile, c => Math.Abs(c.R - 128) + Math.Abs(c.G - 128) + Math.Abs(c.B - 128) > 120));
+                    }
+                    Assert.Equal(0, lstPointerPixels[0]);
+                    Assert.True(lstPointerPixels[1] > 20);
+                }
+                finally
+                {
+                    Ui.CloseMainWindow(oMain);
+                }
+            });
+        }
+
         [Fact]
         public void AudioOnlyRecordingIsAnMp3()
         {
