@@ -54,10 +54,14 @@ namespace ScreenRecorder
 
         public void StartRecording()
         {
-
+            // Each session starts unflagged. Without the writer that PrepareForRecording opens,
+            // no buffer could be saved, so the device is not started and the session counts as
+            // not started.
+            bRecordingNotStarted = (this.writer == null);
             try
             {
-                captureDevice.StartRecording();
+                if (!bRecordingNotStarted)
+                { captureDevice.StartRecording(); }
             }
             catch (Exception ex)
             {

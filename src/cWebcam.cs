@@ -133,6 +133,7 @@ namespace ScreenRecorder
 
                 // We don't need this any longer
                 Marshal.ReleaseComObject(capFilter);                                
+                capFilter = null;
 
                 // Add our graph to the running object table, which will allow
                 // the GraphEdit application to "spy" on our graph
@@ -151,6 +152,11 @@ namespace ScreenRecorder
             catch (Exception ex)
             {
                 Program.oErrorLog.Write("CaptureVideo", ex.Message, "cWebcam");
+                // A step that failed before the release above leaves the bound filter to release.
+                if (capFilter != null)
+                {
+                    Marshal.ReleaseComObject(capFilter);
+                }
             }
 
             return bRetValue;
@@ -276,13 +282,14 @@ namespace ScreenRecorder
                     return;
 
                 // Run is called only when not already Running; stopping always calls
-                // StopWhenReady.
+                // StopWhenReady. A failed Run throws before the state is set, so a later call
+                // tries again.
                 if (showVideo)
                 {
                     // If the media control interface isn't ready, don't call it
                     if (currentState != PlayState.Running)
                     {
-                        mediaControl.Run();
+                        DsError.ThrowExceptionForHR(mediaControl.Run());
                         currentState = PlayState.Running;
                     }
                 }
@@ -411,8 +418,10 @@ namespace ScreenRecorder
 
         public void ListDevices()
         {
-            // Recreated on each call, so it stays empty if enumeration throws.
+            // Both start empty on each call, so they stay empty if enumeration throws or finds no
+            // device.
             this.oDictDevices = new Dictionary<string, DsDevice>();
+            this.capDevices = null;
             try
             {   
                 
@@ -427,16 +436,15 @@ namespace ScreenRecorder
                     //don't show shadow capture devices.
                     if (!sDevicePath.Contains(Program.sDshowVideoDeviceId))
                     {
-                        // A second device with the same name makes Add throw; listing stops there
-                        // and the field capDevices is not updated.
-                        this.oDictDevices.Add(oDevice.Name, oDevice);
+                        // A second device with the same name takes the name's entry; both stay
+                        // in capDevices.
+                        this.oDictDevices[oDevice.Name] = oDevice;
                         oList.Add(oDevice);
                     }
                 }
 
                 capDevices = null;
-                // With no devices kept, this.capDevices keeps its previous value, which is null on
-                // the first call.
+                // With no devices kept, this.capDevices stays null.
                 if (oList.Count > 0)
                 {
                     this.capDevices = oList.ToArray();

@@ -1472,7 +1472,12 @@ namespace ScreenRecorder
                 {
                     Program.ofrmFinish = new frmFinish();
                 }
-                Program.nPreviousElapsedTime = (DateTime.Now.Subtract(Program.dtCurrentBaseTime).TotalSeconds + Program.nPreviousElapsedTime);
+                // Only a running clock has an interval to add; a pause has stopped tmrTime and
+                // already added its interval.
+                if (this.tmrTime.Enabled)
+                {
+                    Program.nPreviousElapsedTime = (DateTime.Now.Subtract(Program.dtCurrentBaseTime).TotalSeconds + Program.nPreviousElapsedTime);
+                }
                 Program.ofrmFinish.Show();
                 base.Close();
             }

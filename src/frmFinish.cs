@@ -70,6 +70,12 @@ namespace ScreenRecorder
             {
                 components.Dispose();
             }
+            // The main form outlives this one, so its events must no longer reach it.
+            if (disposing)
+            {
+                Program.oMainForm.RecordingStopped -= new frmMain.delRecordingStopped(oMainForm_RecordingStopped);
+                Program.oMainForm.CombineProcessProgress -= new frmMain.delCombineProcessProgress(oMainForm_CombineProcessProgress);
+            }
             base.Dispose(disposing);
         }
 
@@ -1206,13 +1212,11 @@ namespace ScreenRecorder
         {
             try
             {
-                // Every exception from Process.Start is dropped here, so callers never see a
-                // failure to play.
                 Process.Start(sVideoFile);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                
+                Program.oErrorLog.Write("PlayVideo", ex.Message, "frmFinish");
             }
         }
 

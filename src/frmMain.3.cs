@@ -33,14 +33,13 @@ namespace ScreenRecorder
 
                 string firstDev = string.Empty;
                 bool foundDev = false;
+                // Cleared first, so that a refresh that finds no camera leaves it false.
+                Program.bWebcamDeviceFound = false;
 
                 if (Program.oWebcam.capDevices != null && Program.oWebcam.capDevices.Length > 0)
                 {
                     for (int i = 0; i < Program.oWebcam.capDevices.Length; i++)
                     {
-                        // Set only inside the loop, so it is never cleared here when the list
-                        // turns out empty; a previous true value survives a refresh with no
-                        // cameras.
                         Program.bWebcamDeviceFound = true;
 
                         DsDevice oDev = Program.oWebcam.capDevices[i];

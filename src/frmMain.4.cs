@@ -399,11 +399,10 @@ namespace ScreenRecorder
                                         byte[] bytes = Encoding.Default.GetBytes(sName);
                                         sName = Encoding.UTF8.GetString(bytes);
                                         
-                                        // Dictionary.Add throws on a duplicate key, including two
-                                        // entries whose id could not be parsed and so share the
-                                        // empty key; the outer catch then ends the whole scan and
-                                        // the remaining devices are not read.
-                                        Program.dictDshowMicDevice.Add(sKey, sName);
+                                        // A duplicate key, such as the empty key of two entries
+                                        // whose id could not be parsed, keeps the later name, so
+                                        // the scan goes on to the remaining devices.
+                                        Program.dictDshowMicDevice[sKey] = sName;
                                     }
                                     i = i + 1;
                                 }
@@ -460,11 +459,13 @@ namespace ScreenRecorder
                     oProcess.StartInfo = oProcessInfo;
                     oProcess.EnableRaisingEvents = true;
                     oProcess.Start();
+                    // The device listing is written to standard error, not standard output, so
+                    // only that stream is read. It is read before the wait, as an encoder that
+                    // fills the pipe waits for a reader and would never exit.
+                    sData = oProcess.StandardError.ReadToEnd();
                     // Blocks the calling thread until the encoder exits.
                     oProcess.WaitForExit();
-                    // The device listing is written to standard error, not standard output, so
-                    // only that stream is read.
-                    sData = oProcess.StandardError.ReadToEnd();
+                    oProcess.Dispose();
                 }
                 else
                 {

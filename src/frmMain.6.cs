@@ -99,9 +99,8 @@ namespace ScreenRecorder
                 }
 
                 DateTime d = DateTime.Now;
-                // Time parts are always two digits (13:05:09 gives 130509), while year, month and
-                // day are written without padding.
-                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString() + d.Day.ToString() + "_"
+                // Month, day and time parts are always two digits (13:05:09 gives 130509).
+                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
                             + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
                 oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
@@ -117,6 +116,7 @@ namespace ScreenRecorder
             catch (Exception ex)
             {
                 Program.oErrorLog.Write("TakeScreenshotFullscreen", ex.Message, "frmMain");
+                this.Show();
             }
         }
 
@@ -152,7 +152,7 @@ namespace ScreenRecorder
                     Directory.CreateDirectory(Program.sRecordingLocation);
                 }
                 DateTime d = DateTime.Now;
-                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString() + d.Day.ToString() + "_"
+                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
                             + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
                 oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
@@ -168,6 +168,7 @@ namespace ScreenRecorder
             catch (Exception ex)
             {
                 Program.oErrorLog.Write("TakeScreenshotWorkingArea", ex.Message, "frmMain");
+                this.Show();
             }
         }
 
@@ -236,7 +237,7 @@ namespace ScreenRecorder
                         Directory.CreateDirectory(Program.sRecordingLocation);
                     }
                     DateTime d = DateTime.Now;
-                    sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString() + d.Day.ToString() + "_"
+                    sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
                                 + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
                     oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
@@ -327,7 +328,7 @@ namespace ScreenRecorder
                     }
 
                     DateTime d = DateTime.Now;
-                    sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString() + d.Day.ToString() + "_"
+                    sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
                                 + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
                     oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
@@ -562,6 +563,11 @@ namespace ScreenRecorder
                     cScreenshot.ScaleRectangle(ref oRectScreen);
                     TakeScreenshotOfArea(oRectScreen);
                 }
+                else
+                {
+                    oBitmapForWindow.Dispose();
+                    oBitmapForWindow = null;
+                }
 
                 oCustomAreaSelection.Dispose();
                 oCustomAreaSelection = null;
@@ -589,7 +595,7 @@ namespace ScreenRecorder
                     Directory.CreateDirectory(Program.sRecordingLocation);
                 }
                 DateTime d = DateTime.Now;
-                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month .ToString() + d.Day.ToString() + "_" 
+                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month .ToString("00") + d.Day.ToString("00") + "_" 
                             + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
                 oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
@@ -807,8 +813,12 @@ namespace ScreenRecorder
                 cScreenshot.ScaleRectangle(ref r);
                 Program.ptrDesktophwnd = cScreenshot.GetDesktopWindow();
 
-                // A new snapshot is needed on every tick because TakeScreenshotOfWindow disposes
-                // the previous one.
+                // A new snapshot is needed on every tick. TakeScreenshotOfWindow disposes the
+                // previous one, but not the one StartCapture took nor one whose clone failed.
+                if (oBitmapForWindow != null)
+                {
+                    oBitmapForWindow.Dispose();
+                }
                 oBitmapForWindow = oScreenshot.TakeScreenshot(r, Program.ptrDesktophwnd);
 
                 // Each tick saves the currently visible part of the window as its own file, then

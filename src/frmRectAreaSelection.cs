@@ -84,6 +84,7 @@ namespace ScreenRecorder
                     e.Graphics.DrawLine(blackPen, 0, 0, 1, (p.Height - 1));
                     e.Graphics.DrawLine(blackPen, (p.Width - 1), 1, (p.Width - 1), (p.Height - 1));
                     e.Graphics.DrawLine(blackPen, 0, (p.Height - 1), (p.Width - 1), (p.Height - 1));
+                    blackPen.Dispose();
                 }
                 else
                 {

@@ -128,6 +128,51 @@ namespace ScreenRecorder.Tests
         }
 
         /// <summary>
+        /// A device list longer than the pipe holds is read to its end, and two microphones whose
+        /// id can't be read don't end the scan before the microphones after them.
+        /// </summary>
+        [Fact]
+        public void DeviceScanReadsALongListPastUnreadIds()
+        {
+            string sDir = Path.Combine(Path.GetTempPath(), "ScreenRecorderTestsDevices");
+            Directory.CreateDirectory(sDir);
+            System.Text.StringBuilder oList = new System.Text.StringBuilder("DirectShow video devices\n \"" + Program.sDshowVideoDeviceName
+                + "\"\n  Alternative name \"@device_sw_\\" + Program.sDshowVideoDeviceId + "\"\nDirectShow audio devices\n"
+                + " \"Mic A\"\n  Alternative name \"@device_cm_a\"\n \"Mic B\"\n  Alternative name \"@device_cm_b\"\n");
+            for (int i = 0; i < 100; i++)
+            {
+                oList.Append(" \"Microphone " + i + "\"\n  Alternative name \"@device_cm_" + new string('x', 700) + "\\\\wave_{" + i + "}\"\n");
+            }
+            File.WriteAllText(Path.Combine(sDir, "list.txt"), oList.Append("dummy: Immediate exit requested\n").ToString());
+            string sScript = Path.Combine(sDir, "encoder.sh");
+            File.WriteAllText(sScript, "#!/bin/sh\ncat \"$(dirname \"$0\")/list.txt\" >&2\n");
+            Process.Start("chmod", "+x \"" + sScript + "\"").WaitForExit();
+            string sOldEncoder = Program.sFFMPEGPath;
+            Ui.Run(() =>
+            {
+                frmMain oMain = Ui.NewMainWindow();
+                try
+                {
+                    Program.sFFMPEGPath = sScript;
+                    // On its own thread, as the program starts it, so that a scan that never ends
+                    // fails the test.
+                    System.Threading.Thread oScan = new System.Threading.Thread(() => Ui.Call(oMain, "GetDhowDeviceList"));
+                    oScan.IsBackground = true;
+                    oScan.Start();
+                    Assert.True(oScan.Join(30000));
+                    Ui.Call(oMain, "CheckAndPopulateDshowDevices");
+                    Assert.Contains("Microphone 99", Ui.Get<ContextMenuStrip>(oMain, "mnuMic").Items.Cast<ToolStripItem>().Select(o => o.Text));
+                    Assert.Equal(101, Program.dictDshowMicDevice.Count);
+                }
+                finally
+                {
+                    Program.sFFMPEGPath = sOldEncoder;
+                    Ui.CloseMainWindow(oMain);
+                }
+            });
+        }
+
+        /// <summary>
         /// The start/stop hotkey starts a recording and later stops it; the pause/resume hotkey
         /// pauses and resumes it in between.
         /// </summary>

@@ -19,7 +19,8 @@ namespace ScreenRecorder.Tests
 
         /// <summary>
         /// Records from the record button to frmFinish's saved state, with a pause of one second
-        /// after each segment but the last, and returns the saved file.
+        /// after each segment but the last, and returns the saved file. A last segment of 0 ms
+        /// stops in the pause before it.
         /// </summary>
         private static string Record(frmMain oMain, params int[] aSegmentMs)
         {
@@ -38,6 +39,10 @@ namespace ScreenRecorder.Tests
                     {
                         Ui.Call(oActions, "btnPause_Click", null, EventArgs.Empty);
                         Ui.Pump(1000);
+                        if (aSegmentMs[i] == 0)
+                        {
+                            break;
+                        }
                         Ui.Call(oActions, "btnResume_Click", null, EventArgs.Empty);
                     }
                     Assert.True(Ui.WaitFor(() => !Program.bStartProcessRunning && !Program.bResumeProcessRunning, 10000));
@@ -175,14 +180,16 @@ namespace ScreenRecorder.Tests
                 Program.nOffsetY = 60;
                 Program.nSelectedResWidth = 400;
                 Program.nSelectedResHeight = 300;
-                string sFile = Record(oMain, 2000, 2000);
+                string sFile = Record(oMain, 2000, 2000, 0);
                 Ui.CloseMainWindow(oMain);
 
                 double nDuration;
                 List<string> lstStreams = Probe(sFile, out nDuration);
                 Assert.Equal(new[] { "video 400x300", "audio" }, lstStreams);
-                // Two segments of about two seconds each; the pause is not recorded.
+                // Two segments of about two seconds each; the pauses are not recorded, nor counted
+                // in the recorded time when the stop comes during one.
                 Assert.InRange(nDuration, 3.0, 5.0);
+                Assert.InRange(Program.nPreviousElapsedTime, 3.0, 5.0);
             });
         }
 
