@@ -33,7 +33,6 @@ using System.Security.Cryptography;
 using Microsoft.Win32.TaskScheduler;
 
 
-using System.Threading;
 
 
 
