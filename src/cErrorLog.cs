@@ -31,8 +31,7 @@ namespace ScreenRecorder
             {
                 // If this throws, m_LogFile stays empty, GetDirectoryName then fails in Write, and
                 // every entry is silently dropped.
-                var sLogFolderPath = Program.sAppdataFolderPath;
-                m_LogFile = Path.Combine(sLogFolderPath, "ErrorLog.txt");
+                m_LogFile = Path.Combine(Program.sAppdataFolderPath, "ErrorLog.txt");
             }
             catch (Exception ex)
             {

@@ -110,8 +110,7 @@ namespace ScreenRecorder
             IWaveIn newWaveIn = null;
             try
             {
-                int DeviceNumber = nDeviceNo;
-                newWaveIn = new WaveInEvent() { DeviceNumber = DeviceNumber };
+                newWaveIn = new WaveInEvent() { DeviceNumber = nDeviceNo };
                 newWaveIn.DataAvailable += this.OnDataAvailable;
                 newWaveIn.RecordingStopped += this.OnRecordingStopped;
             }

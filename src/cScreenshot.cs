@@ -47,9 +47,6 @@ namespace ScreenRecorder
         private static extern bool GetWindowRect(IntPtr hWnd, out RECT lpRect);
 
         [DllImport("user32.dll")]
-        private static extern uint GetWindowThreadProcessId(IntPtr hWnd, out uint lpdwProcessId);
-
-        [DllImport("user32.dll")]
         private static extern short GetAsyncKeyState(int vKey);
 
         public event MouseEventHandler MouseMove;
@@ -176,20 +173,6 @@ namespace ScreenRecorder
                 Program.oErrorLog.Write("GetWindowSizeFromRect", ex.Message, "cScreenshot");
             }
             return oRectangle;
-        }
-
-        public int GetProcessIdFromWindowHandle(IntPtr hWnd)
-        {
-            uint nProcessId = 0;
-            try
-            {
-                GetWindowThreadProcessId(hWnd, out nProcessId);
-            }
-            catch (Exception ex)
-            {
-                Program.oErrorLog.Write("GetProcessIdFromWindowHandle", ex.Message, "cScreenshot");
-            }
-            return (int)nProcessId;
         }
 
         /// <summary>

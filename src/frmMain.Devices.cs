@@ -57,8 +57,8 @@ namespace ScreenRecorder
                         }
 
                         // When nothing was selected, the first camera becomes the selection;
-                        // foundDev stays false in that case, but line 84 then sets the same first
-                        // camera again.
+                        // foundDev stays false in that case, but the !foundDev check below then sets
+                        // the same first camera again.
                         if (string.IsNullOrEmpty(Program.sWebcamSelectedDevice))
                         {
                             Program.sWebcamSelectedDevice = oDev.Name;
@@ -75,8 +75,7 @@ namespace ScreenRecorder
                 // the refresh entry.
                 if (mnuWebcam.Items.Count > 0)
                 {
-                    var s1 = new ToolStripSeparator();
-                    mnuWebcam.Items.Add(s1);
+                    mnuWebcam.Items.Add(new ToolStripSeparator());
                 }
 
                 ToolStripMenuItem toolStripMenuItemWebcam = new ToolStripMenuItem(Resources.Main_RefreshList, null, webcamrefresh_Click, "webcamrefresh");
@@ -644,7 +643,7 @@ namespace ScreenRecorder
                 // the menu cleared without the refresh item.
                 var defaultDev = deviceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Console);
 
-                lstWasapiDevices = output.ToList();
+                lstWasapiDevices = output;
                 // Despite the variable name, these are render (playback) endpoints; they fill the
                 // speaker menu.
                 List<MMDevice> wasapiInputDevices = deviceEnumerator.EnumerateAudioEndPoints(DataFlow.Render, DeviceState.Active).ToList();
@@ -687,8 +686,7 @@ namespace ScreenRecorder
 
                 if (mnuSpeaker.Items.Count > 0)
                 {
-                    var s1 = new ToolStripSeparator();
-                    mnuSpeaker.Items.Add(s1);
+                    mnuSpeaker.Items.Add(new ToolStripSeparator());
                 }
 
                 ToolStripMenuItem toolStripMenuItemWebcam = new ToolStripMenuItem(Resources.Main_RefreshList, null, speakerrefresh_click, "speakerrefresh");
@@ -974,8 +972,7 @@ namespace ScreenRecorder
 
                 if (mnuMic.Items.Count > 0)
                 {
-                    var s1 = new ToolStripSeparator();
-                    mnuMic.Items.Add(s1);
+                    mnuMic.Items.Add(new ToolStripSeparator());
                 }
 
                 ToolStripMenuItem toolStripMenuItemWebcam = new ToolStripMenuItem(Resources.Main_RefreshList, null, micrefresh_Click, "micrefresh");

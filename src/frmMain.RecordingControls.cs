@@ -34,8 +34,6 @@ namespace ScreenRecorder
         {
             try
             {
-                Process oProc = (Process)sender;
-
                 // Every line is appended, with a timestamp, to the temporary log text.
                 sTempLogData += DateTime.Now.ToString() + "|" + e.Data + Environment.NewLine;
                 if (!Program.bUseDshowDevice)
@@ -94,8 +92,7 @@ namespace ScreenRecorder
                                 double fraction = 0;
                                 double duration = (Convert.ToSingle(m.Groups[1].Value)) * 3600;
                                 duration = duration + ((Convert.ToSingle(m.Groups[2].Value)) * 60);
-                                string sTemp = m.Groups[3].Value;
-                                string[] sTempArray = sTemp.Split(new string[] { "." }, StringSplitOptions.None);
+                                string[] sTempArray = m.Groups[3].Value.Split(new string[] { "." }, StringSplitOptions.None);
                                 if (!string.IsNullOrEmpty(sTempArray[0]))
                                 {
                                     duration = duration + (Convert.ToSingle(sTempArray[0]));
@@ -144,8 +141,7 @@ namespace ScreenRecorder
                                 double fraction = 0;
                                 double nSeconds = (Convert.ToSingle(m.Groups[1].Value)) * 3600;
                                 nSeconds = nSeconds + ((Convert.ToSingle(m.Groups[2].Value)) * 60);
-                                string sTemp = m.Groups[3].Value;
-                                string[] sTempArray = sTemp.Split(new string[] { "." }, StringSplitOptions.None);
+                                string[] sTempArray = m.Groups[3].Value.Split(new string[] { "." }, StringSplitOptions.None);
                                 if (!string.IsNullOrEmpty(sTempArray[0]))
                                 {
                                     nSeconds = nSeconds + (Convert.ToSingle(sTempArray[0]));
@@ -567,7 +563,6 @@ namespace ScreenRecorder
                     // oDictNameWiseNumber; the outer catch logs it and the resume stops part way
                     // through.
                     deviceNumber = oDictNameWiseNumber[Program.sSelectedMicDevice];
-                    string sSelectedMicGUID = Program.sSelectedMicDevice;
                     for (int i = 0; i < lstWasapiDevices.Count; i++)
                     {
                         MMDevice oWasapiDevice = lstWasapiDevices[i];

@@ -200,8 +200,6 @@ namespace ScreenRecorder
                 this.Hide();
 
                 cScreenshot oScreenshot = new cScreenshot();
-                int ActiveProcessId = oScreenshot.GetProcessIdFromWindowHandle(ptrhwnd);
-
                 TakeScreenshotActiveWindow(oScreenshot, ptrhwnd);
 
                 this.Show();
@@ -227,9 +225,7 @@ namespace ScreenRecorder
 
                     Rectangle windowRectangle = oScreenshot.GetWindowSize(ptrhwnd);
 
-                    IntPtr oDesktopHandle;
-                    oDesktopHandle = cScreenshot.GetDesktopWindow();
-                    Bitmap oBitmap = oScreenshot.TakeScreenshot(windowRectangle, oDesktopHandle);
+                    Bitmap oBitmap = oScreenshot.TakeScreenshot(windowRectangle, cScreenshot.GetDesktopWindow());
 
                     string sTempFileName = string.Empty;
                     if (!Directory.Exists(Program.sRecordingLocation))
@@ -278,8 +274,7 @@ namespace ScreenRecorder
                     Rectangle windowRectangle = new Rectangle();
                     // Child windows use GetWindowSizeFromRect and top-level windows use
                     // GetWindowSize.
-                    IntPtr ptrparent = cScreenshot.GetParent(ptrhwnd);
-                    if (ptrparent != IntPtr.Zero)
+                    if (cScreenshot.GetParent(ptrhwnd) != IntPtr.Zero)
                     {
                         windowRectangle = oScreenshot.GetWindowSizeFromRect(ptrhwnd);
                     }
@@ -697,7 +692,6 @@ namespace ScreenRecorder
             {
                 RegistryKey regSettings = Registry.CurrentUser.OpenSubKey("Software", true);
                 RegistryKey subKey = null;
-                RegistryKey regRun = null;
 
                 try
                 {
@@ -734,11 +728,6 @@ namespace ScreenRecorder
                     {
                         regSettings.Close();
                         regSettings = null;
-                    }
-                    if (regRun != null)
-                    {
-                        regRun.Close();
-                        regRun = null;
                     }
                 }
             }

@@ -14,14 +14,9 @@ namespace ScreenRecorder
 		{
 			try
 			{
-				int iY = 0;
-				int iX = 0;
-
 				// Aligns with the main form's top-left corner. Any failure leaves the default
 				// location.
-				iY = Program.oMainForm.Location.Y;
-				iX = Program.oMainForm.Location.X;
-				this.Location = new System.Drawing.Point(iX, iY);
+				this.Location = Program.oMainForm.Location;
 			}
 			catch (Exception) { }
 		}

@@ -11,7 +11,6 @@
  */
 #include <stdint.h>
 #include <X11/Xlib.h>
-#include <X11/Xatom.h>
 
 typedef int BOOL;
 typedef void *HWND;
@@ -175,30 +174,6 @@ BOOL SetWindowPos(HWND hWnd, HWND hWndInsertAfter, int X, int Y, int cx, int cy,
     XRaiseWindow(Dpy(), wTop);
     XSync(Dpy(), False);
     return 1;
-}
-
-/* The process id from _NET_WM_PID of the window or the first of its parents that has one.
-   X has no thread ids, so the process id also stands for the thread: 0 tells that none is known. */
-UINT GetWindowThreadProcessId(HWND hWnd, uint32_t *pProcessId)
-{
-    Window w = (Window)hWnd;
-    Atom aPid = XInternAtom(Dpy(), "_NET_WM_PID", False), aType;
-    int nFormat;
-    unsigned long nItems, nAfter;
-    unsigned char *pData;
-    *pProcessId = 0;
-    for (; w && w != Root(); w = XParent(w))
-    {
-        if (XGetWindowProperty(Dpy(), w, aPid, 0, 1, False, XA_CARDINAL, &aType, &nFormat, &nItems, &nAfter, &pData) == Success && pData)
-        {
-            if (nItems == 1)
-                *pProcessId = (uint32_t)*(unsigned long *)pData;
-            XFree(pData);
-            if (*pProcessId)
-                break;
-        }
-    }
-    return *pProcessId;
 }
 
 /* Only the left button (VK_LBUTTON 1) is asked for: 0x8000 while it is down. */
