@@ -12,12 +12,12 @@ namespace ScreenRecorder
         private IWaveIn captureDevice;
         private LameMP3FileWriter writer;
 
-        private delRecordingStopped cb;
+        private delRecordingStopped m_RecordingStopped;
         public delegate void delRecordingStopped(object sender);
         public event delRecordingStopped RecordingStopped
         {
-            add { cb = (delRecordingStopped)System.Delegate.Combine(cb, value); }
-            remove { cb = (delRecordingStopped)System.Delegate.Remove(cb, value); }
+            add { m_RecordingStopped = (delRecordingStopped)System.Delegate.Combine(m_RecordingStopped, value); }
+            remove { m_RecordingStopped = (delRecordingStopped)System.Delegate.Remove(m_RecordingStopped, value); }
         }
 
         
@@ -81,7 +81,7 @@ namespace ScreenRecorder
                     this.captureDevice = null;
                 }
 
-                FinalizeWaveFile();
+                FinalizeMp3File();
             }
             catch (Exception ex)
             {
@@ -89,7 +89,7 @@ namespace ScreenRecorder
             }
         }
 
-        private void FinalizeWaveFile()
+        private void FinalizeMp3File()
         {
 
             try
@@ -101,7 +101,7 @@ namespace ScreenRecorder
             }
             catch (Exception ex)
             {
-                Program.oErrorLog.Write("FinalizeWaveFile", ex.Message, this.GetType().Name);
+                Program.oErrorLog.Write("FinalizeMp3File", ex.Message, this.GetType().Name);
             }
         }
 
@@ -137,7 +137,7 @@ namespace ScreenRecorder
         {
             try
             {
-                FinalizeWaveFile();
+                FinalizeMp3File();
 
                 if (e.Exception != null)
                 {
@@ -145,8 +145,8 @@ namespace ScreenRecorder
                 }
 
                 // Will raise event only if any client is attached.
-                if (cb != null)
-                { cb(this); }
+                if (m_RecordingStopped != null)
+                { m_RecordingStopped(this); }
             }
             catch (Exception ex)
             {
@@ -172,11 +172,11 @@ namespace ScreenRecorder
 
                 if (bFinalizeHere)
                 {
-                    FinalizeWaveFile();
+                    FinalizeMp3File();
 
                     // Will raise event only if any client is attached.
-                    if (cb != null)
-                    { cb(this); }
+                    if (m_RecordingStopped != null)
+                    { m_RecordingStopped(this); }
                 }
             }
             catch (Exception ex)

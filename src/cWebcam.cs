@@ -425,12 +425,11 @@ namespace ScreenRecorder
             try
             {   
                 
-                // This local hides the capDevices field; the field is set only from oList.
-                DsDevice[] capDevices = DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice);
+                DsDevice[] aAllDevices = DsDevice.GetDevicesOfCat(FilterCategory.VideoInputDevice);
                 List<DsDevice> oList = new List<DsDevice>();
-                for (int i=0; i < capDevices.Length; i ++)
+                for (int i=0; i < aAllDevices.Length; i ++)
                 {
-                    DsDevice oDevice = capDevices[i];
+                    DsDevice oDevice = aAllDevices[i];
                     string sDevicePath = oDevice.DevicePath;
                     
                     //don't show shadow capture devices.
@@ -443,7 +442,7 @@ namespace ScreenRecorder
                     }
                 }
 
-                capDevices = null;
+                aAllDevices = null;
                 // With no devices kept, this.capDevices stays null.
                 if (oList.Count > 0)
                 {

@@ -231,27 +231,27 @@ namespace ScreenRecorder
                 this.toolStripMenuItemPause.Text = Resources.Action_Pause;
                 this.toolStripMenuItemResume.Text = Resources.Action_Resume;
                 this.toolStripMenuItemStop.Text = Resources.Action_StopSave;
-                ImageSettings item = new ImageSettings
+                ImageSettings oImgSettings = new ImageSettings
                 {
                     ImageNormal = Resources.pause_n,
                     ImageTop = 6,
                     ImageLeft = 9
                 };
-                this.btnPause.AdvancedImageSettings.Add(item);
-                item = new ImageSettings
+                this.btnPause.AdvancedImageSettings.Add(oImgSettings);
+                oImgSettings = new ImageSettings
                 {
                     ImageNormal = Resources.resume_h,
                     ImageTop = 6,
                     ImageLeft = 9
                 };
-                this.btnResume.AdvancedImageSettings.Add(item);
-                item = new ImageSettings
+                this.btnResume.AdvancedImageSettings.Add(oImgSettings);
+                oImgSettings = new ImageSettings
                 {
                     ImageNormal = Resources.stop_n,
                     ImageTop = 6,
                     ImageLeft = 9
                 };
-                this.btnStop.AdvancedImageSettings.Add(item);
+                this.btnStop.AdvancedImageSettings.Add(oImgSettings);
                 this.bNoSpaceForActions = false;
                 int nBottomSpace = 0;
                 int nRightSpace = 0;

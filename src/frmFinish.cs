@@ -1280,7 +1280,7 @@ namespace ScreenRecorder
             /// Flag values for EnumObjects, which may be combined.
             /// </summary>
             [Flags]
-            private enum SHCONT : ushort
+            private enum SHCONTF : ushort
             {
                 SHCONTF_CHECKING_FOR_CHILDREN = 0x0010,
                 SHCONTF_FOLDERS = 0x0020,
@@ -1321,7 +1321,7 @@ namespace ScreenRecorder
                 [PreserveSig]
                 Int32 EnumObjects(
                     [In] IntPtr hwnd,
-                    [In] SHCONT grfFlags,
+                    [In] SHCONTF grfFlags,
                     [MarshalAs(UnmanagedType.Interface)] out IEnumIDList ppenumIDList);
 
                 [PreserveSig]

@@ -628,14 +628,14 @@ namespace ScreenRecorder
 
         #region Sound Devices
 
-        private void LoadWasapiDevicesCombo()
+        private void LoadWasapiDevicesMenu()
         {
             try
             {
                 var deviceEnumerator = new MMDeviceEnumerator();
                 // Capture endpoints are stored in lstWasapiDevices, while the speaker menu is
                 // built from render endpoints below; the two lists are separate.
-                var output = deviceEnumerator.EnumerateAudioEndPoints(DataFlow.Capture, DeviceState.Active).ToList();
+                var captureDevices = deviceEnumerator.EnumerateAudioEndPoints(DataFlow.Capture, DeviceState.Active).ToList();
                 oDictSpeaker.Clear();
                 mnuSpeaker.Items.Clear();
 
@@ -643,18 +643,17 @@ namespace ScreenRecorder
                 // the menu cleared without the refresh item.
                 var defaultDev = deviceEnumerator.GetDefaultAudioEndpoint(DataFlow.Render, Role.Console);
 
-                lstWasapiDevices = output;
-                // Despite the variable name, these are render (playback) endpoints; they fill the
-                // speaker menu.
-                List<MMDevice> wasapiInputDevices = deviceEnumerator.EnumerateAudioEndPoints(DataFlow.Render, DeviceState.Active).ToList();
+                lstWasapiDevices = captureDevices;
+                // Render (playback) endpoints fill the speaker menu.
+                List<MMDevice> wasapiRenderDevices = deviceEnumerator.EnumerateAudioEndPoints(DataFlow.Render, DeviceState.Active).ToList();
 
                 string firstDev = string.Empty;
                 string defDev = string.Empty;
 
-                for (int j = 0; j < wasapiInputDevices.Count; j++)
+                for (int j = 0; j < wasapiRenderDevices.Count; j++)
                 {
                     string sFriendlyName = string.Empty;
-                    var mmDevice = wasapiInputDevices[j];
+                    var mmDevice = wasapiRenderDevices[j];
                     sFriendlyName = mmDevice.FriendlyName;
                     // Friendly names are used as dictionary keys and menu Tags, so a repeated name
                     // gets its index appended to stay unique (e.g. "Speakers" at index 1 becomes
@@ -689,11 +688,11 @@ namespace ScreenRecorder
                     mnuSpeaker.Items.Add(new ToolStripSeparator());
                 }
 
-                ToolStripMenuItem toolStripMenuItemWebcam = new ToolStripMenuItem(Resources.Main_RefreshList, null, speakerrefresh_click, "speakerrefresh");
-                toolStripMenuItemWebcam.TextImageRelation = TextImageRelation.TextBeforeImage;
-                toolStripMenuItemWebcam.DisplayStyle = ToolStripItemDisplayStyle.Text;
-                toolStripMenuItemWebcam.Tag = "-1";
-                mnuSpeaker.Items.Add(toolStripMenuItemWebcam);
+                ToolStripMenuItem toolStripMenuItemRefresh = new ToolStripMenuItem(Resources.Main_RefreshList, null, speakerrefresh_click, "speakerrefresh");
+                toolStripMenuItemRefresh.TextImageRelation = TextImageRelation.TextBeforeImage;
+                toolStripMenuItemRefresh.DisplayStyle = ToolStripItemDisplayStyle.Text;
+                toolStripMenuItemRefresh.Tag = "-1";
+                mnuSpeaker.Items.Add(toolStripMenuItemRefresh);
 
                 // With no saved selection the default playback device is chosen, falling back to
                 // the first one; a saved selection that no longer exists is replaced by the first
@@ -719,7 +718,7 @@ namespace ScreenRecorder
             }
             catch (Exception exp)
             {
-                Program.oErrorLog.Write("LoadWasapiDevicesCombo", exp.Message, "frmMain");
+                Program.oErrorLog.Write("LoadWasapiDevicesMenu", exp.Message, "frmMain");
             }
         }
 
@@ -756,12 +755,12 @@ namespace ScreenRecorder
                 // Audio/wave-in lists or the DirectShow list depending on bUseDshowDevice.
                 if (!Program.bUseDshowDevice)
                 {
-                    LoadWasapiDevicesCombo();
-                    LoadWaveInDevicesCombo();
+                    LoadWasapiDevicesMenu();
+                    LoadWaveInDevicesMenu();
                 }
                 else
                 {
-                    GetDhowDeviceList();
+                    GetDshowDeviceList();
                     CheckAndPopulateDshowDevices();
                 }
             }
@@ -777,12 +776,12 @@ namespace ScreenRecorder
             {
                 if (!Program.bUseDshowDevice)
                 {
-                    LoadWasapiDevicesCombo();
-                    LoadWaveInDevicesCombo();
+                    LoadWasapiDevicesMenu();
+                    LoadWaveInDevicesMenu();
                 }
                 else
                 {
-                    GetDhowDeviceList();
+                    GetDshowDeviceList();
                     CheckAndPopulateDshowDevices();
                 }
             }
@@ -822,12 +821,12 @@ namespace ScreenRecorder
             {
                 if (!Program.bUseDshowDevice)
                 {
-                    LoadWaveInDevicesCombo();
-                    LoadWasapiDevicesCombo();
+                    LoadWaveInDevicesMenu();
+                    LoadWasapiDevicesMenu();
                 }
                 else
                 {
-                    GetDhowDeviceList();
+                    GetDshowDeviceList();
                     CheckAndPopulateDshowDevices();
                 }
             }
@@ -841,7 +840,7 @@ namespace ScreenRecorder
         /// Fills the microphone menu with the wave-in devices
         /// and selects the default device when none is selected
         /// </summary>
-        private void LoadWaveInDevicesCombo()
+        private void LoadWaveInDevicesMenu()
         {
             try
             {
@@ -860,31 +859,31 @@ namespace ScreenRecorder
                 }
                 catch (Exception exp) 
                 {
-                    Program.oErrorLog.Write("LoadWaveInDevicesCombo default device", exp.Message, "frmMain");
+                    Program.oErrorLog.Write("LoadWaveInDevicesMenu default device", exp.Message, "frmMain");
                 }
 
                 Dictionary<string, int> idWiseNumber = new Dictionary<string, int>();
                 Dictionary<string, string> idWiseName = new Dictionary<string, string>();
-                MMDeviceCollection output = deviceEnumerator.EnumerateAudioEndPoints(DataFlow.Capture, DeviceState.Active);
+                MMDeviceCollection captureDevices = deviceEnumerator.EnumerateAudioEndPoints(DataFlow.Capture, DeviceState.Active);
 
-                for (int i = 0; i < output.Count; i++)
+                for (int i = 0; i < captureDevices.Count; i++)
                 {
                     // One failing endpoint (e.g. a duplicate ID rejected by Dictionary.Add) is
                     // logged and skipped instead of aborting the whole list.
                     try
                     {
-                        MMDevice device = output[i];
+                        MMDevice device = captureDevices[i];
 
                         idWiseNumber.Add(device.ID, i);
                         idWiseName.Add(device.ID, device.FriendlyName);
                     }
                     catch (Exception exp)
                     {
-                        Program.oErrorLog.Write("LoadWaveInDevicesCombo", "oExMmcol=" + exp.Message + output.Count, "frmMain");
+                        Program.oErrorLog.Write("LoadWaveInDevicesMenu", "oExMmcol=" + exp.Message + captureDevices.Count, "frmMain");
                     }
                 }
 
-                output = null;
+                captureDevices = null;
 
                 deviceEnumerator = null;
 
@@ -966,7 +965,7 @@ namespace ScreenRecorder
                     }
                     catch (Exception exp) 
                     {
-                        Program.oErrorLog.Write("LoadWaveInDevicesCombo", "oExWebin=" + exp.Message, "frmMain");
+                        Program.oErrorLog.Write("LoadWaveInDevicesMenu", "oExWebin=" + exp.Message, "frmMain");
                     }
                 }
 
@@ -975,11 +974,11 @@ namespace ScreenRecorder
                     mnuMic.Items.Add(new ToolStripSeparator());
                 }
 
-                ToolStripMenuItem toolStripMenuItemWebcam = new ToolStripMenuItem(Resources.Main_RefreshList, null, micrefresh_Click, "micrefresh");
-                toolStripMenuItemWebcam.TextImageRelation = TextImageRelation.TextBeforeImage;
-                toolStripMenuItemWebcam.DisplayStyle = ToolStripItemDisplayStyle.Text;
-                toolStripMenuItemWebcam.Tag = "-1";
-                mnuMic.Items.Add(toolStripMenuItemWebcam);
+                ToolStripMenuItem toolStripMenuItemRefresh = new ToolStripMenuItem(Resources.Main_RefreshList, null, micrefresh_Click, "micrefresh");
+                toolStripMenuItemRefresh.TextImageRelation = TextImageRelation.TextBeforeImage;
+                toolStripMenuItemRefresh.DisplayStyle = ToolStripItemDisplayStyle.Text;
+                toolStripMenuItemRefresh.Tag = "-1";
+                mnuMic.Items.Add(toolStripMenuItemRefresh);
 
                 // A saved selection is kept only if it still names a listed device; otherwise the
                 // system default capture device wins, then the first listed one, and an empty
@@ -998,7 +997,7 @@ namespace ScreenRecorder
             }
             catch (Exception exp)
             {
-                Program.oErrorLog.Write("LoadWaveInDevicesCombo", exp.Message, "frmMain");
+                Program.oErrorLog.Write("LoadWaveInDevicesMenu", exp.Message, "frmMain");
             }
         }
 

@@ -29,7 +29,7 @@ namespace ScreenRecorder
         private static readonly Dictionary<string, string> oDictLanguageCodes = new Dictionary<string, string>
         {
             { "mnuEnglish", "en" }, { "mnuDanish", "da" }, { "mnuDutch", "nl" }, { "mnuHindi", "hi" },
-            { "mnuFinish", "fi" }, { "mnuFrench", "fr" }, { "mnuGerman", "de" }, { "mnuItalian", "it" },
+            { "mnuFinnish", "fi" }, { "mnuFrench", "fr" }, { "mnuGerman", "de" }, { "mnuItalian", "it" },
             { "mnuNorwegian", "no" }, { "mnuPortuguese", "pt" }, { "mnuSpanish", "es" }, { "mnuSwedish", "sv" },
             { "mnuRussian", "ru" }, { "mnuJapanese", "ja" }, { "mnuChineseSimplified", "zh-CHS" },
             { "mnuChineseTraditional", "zh-CHT" }, { "mnuTurkish", "tr" }, { "mnuPolish", "pl" }

@@ -30,7 +30,7 @@ public partial class frmMain : Form
 		// message is logged.
 		try {
 		// get dshow device list
-		GetDhowDeviceList();
+		GetDshowDeviceList();
 
 		// localization
 		lblWebcam.Text = ScreenRecorder.Properties.Resources.Main_Webcam;				

@@ -178,7 +178,7 @@ namespace ScreenRecorder
             {
                 // The start/stop and pause/resume boxes share one capture routine. Each passes its
                 // own temporary fields by ref, so the two shortcuts are stored separately.
-                shortcutkeytextbox_keydown(txtStartStop, e, ref sTempStartStopShortcutDisplay, ref nTempStartStopShortcutModifier, ref nTempStartStopShortcutKey);
+                CaptureShortcutKey(txtStartStop, e, ref sTempStartStopShortcutDisplay, ref nTempStartStopShortcutModifier, ref nTempStartStopShortcutKey);
             }
             catch (Exception ex)
             {
@@ -190,7 +190,7 @@ namespace ScreenRecorder
         {
             try
             {
-                shortcutkeytextbox_keydown(txtPauseResume, e, ref sTempPauseResumeShortcutDisplay, ref nTempPauseResumeShortcutModifier, ref nTempPauseResumeShortcutKey);
+                CaptureShortcutKey(txtPauseResume, e, ref sTempPauseResumeShortcutDisplay, ref nTempPauseResumeShortcutModifier, ref nTempPauseResumeShortcutKey);
             }
             catch (Exception ex)
             {
@@ -204,7 +204,7 @@ namespace ScreenRecorder
         /// written when a recognised key arrives, so an ignored key leaves the previous candidate
         /// intact.
         /// </summary>
-        private void shortcutkeytextbox_keydown(TextBox oTextbox, KeyEventArgs e, ref string sTempShortcutDisplay,
+        private void CaptureShortcutKey(TextBox oTextbox, KeyEventArgs e, ref string sTempShortcutDisplay,
             ref uint nTempShortcutModifier, ref uint nTempShortcutKey)
         {
             try
@@ -212,33 +212,33 @@ namespace ScreenRecorder
                 // Keys in this list never become the main key of a shortcut. Modifier keys arrive
                 // as their own KeyDown before the real key, so excluding them stops "Ctrl" alone
                 // from being captured; the others are lock, numpad operator and editing keys.
-                List<Keys> OKeyStop = new List<Keys>();
-                OKeyStop.Add(Keys.ControlKey);
-                OKeyStop.Add(Keys.Menu);
-                OKeyStop.Add(Keys.ShiftKey);
-                OKeyStop.Add(Keys.LWin);
-                OKeyStop.Add(Keys.RWin);
-                OKeyStop.Add(Keys.Capital);
-                OKeyStop.Add(Keys.NumLock);
-                OKeyStop.Add(Keys.Scroll);
-                OKeyStop.Add(Keys.Add);
-                OKeyStop.Add(Keys.Subtract);
-                OKeyStop.Add(Keys.Multiply);
-                OKeyStop.Add(Keys.Divide);
-                OKeyStop.Add(Keys.OemBackslash);
-                OKeyStop.Add(Keys.OemMinus);
-                OKeyStop.Add(Keys.Oemplus);
-                OKeyStop.Add(Keys.Back);
-                OKeyStop.Add(Keys.Enter);
-                OKeyStop.Add(Keys.Next);
-                OKeyStop.Add(Keys.Insert);
-                OKeyStop.Add(Keys.Home);
-                OKeyStop.Add(Keys.Prior);
-                OKeyStop.Add(Keys.Delete);
+                List<Keys> lstIgnoredKeys = new List<Keys>();
+                lstIgnoredKeys.Add(Keys.ControlKey);
+                lstIgnoredKeys.Add(Keys.Menu);
+                lstIgnoredKeys.Add(Keys.ShiftKey);
+                lstIgnoredKeys.Add(Keys.LWin);
+                lstIgnoredKeys.Add(Keys.RWin);
+                lstIgnoredKeys.Add(Keys.Capital);
+                lstIgnoredKeys.Add(Keys.NumLock);
+                lstIgnoredKeys.Add(Keys.Scroll);
+                lstIgnoredKeys.Add(Keys.Add);
+                lstIgnoredKeys.Add(Keys.Subtract);
+                lstIgnoredKeys.Add(Keys.Multiply);
+                lstIgnoredKeys.Add(Keys.Divide);
+                lstIgnoredKeys.Add(Keys.OemBackslash);
+                lstIgnoredKeys.Add(Keys.OemMinus);
+                lstIgnoredKeys.Add(Keys.Oemplus);
+                lstIgnoredKeys.Add(Keys.Back);
+                lstIgnoredKeys.Add(Keys.Enter);
+                lstIgnoredKeys.Add(Keys.Next);
+                lstIgnoredKeys.Add(Keys.Insert);
+                lstIgnoredKeys.Add(Keys.Home);
+                lstIgnoredKeys.Add(Keys.Prior);
+                lstIgnoredKeys.Add(Keys.Delete);
                 // Because End is in this list, the "End" case in the switch below is never
                 // reached.
-                OKeyStop.Add(Keys.End);
-                if (!OKeyStop.Contains(e.KeyCode))
+                lstIgnoredKeys.Add(Keys.End);
+                if (!lstIgnoredKeys.Contains(e.KeyCode))
                 {
                     string sKeyIdentified = string.Empty;
                     switch(e.KeyCode)
@@ -501,7 +501,7 @@ namespace ScreenRecorder
             }
             catch (Exception ex)
             {
-                Program.oErrorLog.Write("shortcutkeytextbox_keydown", ex.Message, "frmMain");
+                Program.oErrorLog.Write("CaptureShortcutKey", ex.Message, "frmMain");
             }
         }
 

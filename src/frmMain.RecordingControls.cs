@@ -208,34 +208,34 @@ namespace ScreenRecorder
         }
         #endregion
 
-        #region private void GetDhowDeviceListThread()
+        #region private void GetDshowDeviceListThread()
         /// <summary>
         /// The device scan runs the encoder and waits for it to finish, so it is started on a
         /// background thread to keep the form responsive; being a background thread, it does not
         /// keep the application alive after exit.
         /// </summary>
-        private void GetDhowDeviceListThread()
+        private void GetDshowDeviceListThread()
         {
             try
             {
-                Thread oThread = new System.Threading.Thread(GetDhowDeviceList);
+                Thread oThread = new System.Threading.Thread(GetDshowDeviceList);
                 oThread.IsBackground = true;
                 oThread.Start();
             }
             catch (Exception oExp)
             {
-                Program.oErrorLog.Write("GetDhowDeviceListThread", oExp.Message, "frmMain");
+                Program.oErrorLog.Write("GetDshowDeviceListThread", oExp.Message, "frmMain");
             }
         }
         #endregion
 
-        #region private void GetDhowDeviceList()
+        #region private void GetDshowDeviceList()
         /// <summary>
         /// Runs on a background thread. Finds the default capture endpoint's id, then asks the
         /// encoder to list its capture devices and fills Program.dictDshowMicDevice,
         /// bDshowVideoDeviceFound, bDshowAudioDeviceFound and bUseDshowDevice from that list.
         /// </summary>
-        private void GetDhowDeviceList()
+        private void GetDshowDeviceList()
         {
             // Cleared first so that a failed lookup leaves no id from an earlier run.
             sDefaultMicId = string.Empty;
@@ -270,18 +270,18 @@ namespace ScreenRecorder
                 }
                 catch (Exception oExp)
                 {
-                    Program.oErrorLog.Write("GetDhowDeviceList default device", oExp.Message, "frmMain");
+                    Program.oErrorLog.Write("GetDshowDeviceList default device", oExp.Message, "frmMain");
                 }
 
                 // A new dictionary replaces the old one, so each scan starts empty.
                 Program.dictDshowMicDevice = new Dictionary<string, string>();
                 string sParams = " -hide_banner -list_devices true -f dshow -i dummy";
                 string sData = GetErrorString(sParams, Program.sFFMPEGPath);
-                Program.oErrorLog.Write("GetDhowDeviceList debug", "device list:" + sData, "frmMain");
+                Program.oErrorLog.Write("GetDshowDeviceList debug", "device list:" + sData, "frmMain");
                 // The device list is read line by line: a quoted friendly name on one line,
                 // followed by a line holding the device's alternative name, so each match consumes
                 // two lines.
-                string pattern2 = "\"(.*?)\"";
+                string sQuotedNamePattern = "\"(.*?)\"";
                 if (!string.IsNullOrEmpty(sData))
                 {
                     string[] sArrData = sData.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
@@ -319,7 +319,7 @@ namespace ScreenRecorder
                                 {
                                     string sName = sArrData[i];
                                     string sValue = sArrData[i + 1];
-                                    Match m = Regex.Match(sName, pattern2, RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase);
+                                    Match m = Regex.Match(sName, sQuotedNamePattern, RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase);
                                     if (m != null && !string.IsNullOrEmpty(m.Value) && m.Groups.Count > 1)
                                     {
                                         string sTempValue = m.Groups[1].Value;
@@ -351,7 +351,7 @@ namespace ScreenRecorder
                                 {
                                     string sName = sArrData[i];
                                     string sValue = sArrData[i + 1];
-                                    Match m = Regex.Match(sName, pattern2, RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase);
+                                    Match m = Regex.Match(sName, sQuotedNamePattern, RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase);
                                     if (m != null && !string.IsNullOrEmpty(m.Value) && m.Groups.Count > 1)
                                     {
                                         string sTempValue = m.Groups[1].Value;
@@ -374,11 +374,11 @@ namespace ScreenRecorder
                                         // backslash of the value line, lower-cased so it can be
                                         // compared with sDefaultMicId, which is lower-cased the
                                         // same way.
-                                        string pattern3 = @"\\\\.*?({.*?})";
-                                        Match m2 = Regex.Match(sValue, pattern3, RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase);
-                                        if (m2 != null && !string.IsNullOrEmpty(m2.Value) && m2.Groups.Count > 1)
+                                        string sIdPattern = @"\\\\.*?({.*?})";
+                                        Match mId = Regex.Match(sValue, sIdPattern, RegexOptions.Singleline | RegexOptions.Multiline | RegexOptions.IgnoreCase);
+                                        if (mId != null && !string.IsNullOrEmpty(mId.Value) && mId.Groups.Count > 1)
                                         {
-                                            string sTempValue = m2.Groups[1].Value;
+                                            string sTempValue = mId.Groups[1].Value;
                                             if (!string.IsNullOrEmpty(sTempValue))
                                             {
                                                 sKey = sTempValue;
@@ -424,7 +424,7 @@ namespace ScreenRecorder
             }
             catch (Exception oExp)
             {
-                Program.oErrorLog.Write("GetDhowDeviceList", oExp.Message, "frmMain");
+                Program.oErrorLog.Write("GetDshowDeviceList", oExp.Message, "frmMain");
             }
         }
         #endregion

@@ -91,7 +91,7 @@ namespace ScreenRecorder
 
                 Bitmap oBitmap = oScreenshot.TakeScreenshot(r, oDesktopHandle);
 
-                string sTempFileName = string.Empty;
+                string sFileName = string.Empty;
 
                 if (!Directory.Exists(Program.sRecordingLocation))
                 {
@@ -100,15 +100,15 @@ namespace ScreenRecorder
 
                 DateTime d = DateTime.Now;
                 // Month, day and time parts are always two digits (13:05:09 gives 130509).
-                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
+                sFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
                             + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
-                oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
+                oBitmap.Save(sFileName, System.Drawing.Imaging.ImageFormat.Png);
 
                 oBitmap.Dispose();
                 oBitmap = null;
 
-                OpenFileAfterCapture(sTempFileName);
+                OpenFileAfterCapture(sFileName);
 
                 this.Show();
                 this.Activate();
@@ -145,22 +145,22 @@ namespace ScreenRecorder
 
                 Bitmap oBitmap = oScreenshot.TakeScreenshot(r, oDesktopHandle);
 
-                string sTempFileName = string.Empty;
+                string sFileName = string.Empty;
 
                 if (!Directory.Exists(Program.sRecordingLocation))
                 {
                     Directory.CreateDirectory(Program.sRecordingLocation);
                 }
                 DateTime d = DateTime.Now;
-                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
+                sFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
                             + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
-                oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
+                oBitmap.Save(sFileName, System.Drawing.Imaging.ImageFormat.Png);
 
                 oBitmap.Dispose();
                 oBitmap = null;
 
-                OpenFileAfterCapture(sTempFileName);
+                OpenFileAfterCapture(sFileName);
 
                 this.Show();
                 this.Activate();
@@ -227,21 +227,21 @@ namespace ScreenRecorder
 
                     Bitmap oBitmap = oScreenshot.TakeScreenshot(windowRectangle, cScreenshot.GetDesktopWindow());
 
-                    string sTempFileName = string.Empty;
+                    string sFileName = string.Empty;
                     if (!Directory.Exists(Program.sRecordingLocation))
                     {
                         Directory.CreateDirectory(Program.sRecordingLocation);
                     }
                     DateTime d = DateTime.Now;
-                    sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
+                    sFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
                                 + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
-                    oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
+                    oBitmap.Save(sFileName, System.Drawing.Imaging.ImageFormat.Png);
 
                     oBitmap.Dispose();
                     oBitmap = null;
 
-                    OpenFileAfterCapture(sTempFileName);
+                    OpenFileAfterCapture(sFileName);
                 }
             }
             catch (Exception ex)
@@ -316,17 +316,17 @@ namespace ScreenRecorder
                     // never appears in the file.
                     Bitmap oBitmap = oBitmapForWindow.Clone(windowRectangle, oBitmapForWindow.PixelFormat);
 
-                    string sTempFileName = string.Empty;
+                    string sFileName = string.Empty;
                     if (!Directory.Exists(Program.sRecordingLocation))
                     {
                         Directory.CreateDirectory(Program.sRecordingLocation);
                     }
 
                     DateTime d = DateTime.Now;
-                    sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
+                    sFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month.ToString("00") + d.Day.ToString("00") + "_"
                                 + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
-                    oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
+                    oBitmap.Save(sFileName, System.Drawing.Imaging.ImageFormat.Png);
 
                     oBitmap.Dispose();
                     oBitmap = null;
@@ -337,7 +337,7 @@ namespace ScreenRecorder
                     oBitmapForWindow = null;
                     oScreenshot = null;
 
-                    OpenFileAfterCapture(sTempFileName);
+                    OpenFileAfterCapture(sFileName);
                 }
             }
             catch (Exception ex)
@@ -584,16 +584,16 @@ namespace ScreenRecorder
                 // the error is only logged.
                 Bitmap oBitmap = oBitmapForWindow.Clone(oRectangle, oBitmapForWindow.PixelFormat);
 
-                string sTempFileName = string.Empty;
+                string sFileName = string.Empty;
                 if (!Directory.Exists(Program.sRecordingLocation))
                 {
                     Directory.CreateDirectory(Program.sRecordingLocation);
                 }
                 DateTime d = DateTime.Now;
-                sTempFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month .ToString("00") + d.Day.ToString("00") + "_" 
+                sFileName = Path.Combine(Program.sRecordingLocation, "Screenshot_" + d.Year.ToString() + d.Month .ToString("00") + d.Day.ToString("00") + "_" 
                             + d.Hour.ToString("00") + d.Minute.ToString("00") + d.Second.ToString("00") + ".png");
 
-                oBitmap.Save(sTempFileName, System.Drawing.Imaging.ImageFormat.Png);
+                oBitmap.Save(sFileName, System.Drawing.Imaging.ImageFormat.Png);
 
                 oBitmap.Dispose();
                 oBitmap = null;
@@ -601,7 +601,7 @@ namespace ScreenRecorder
                 oBitmapForWindow.Dispose();
                 oBitmapForWindow = null;
 
-                OpenFileAfterCapture(sTempFileName);
+                OpenFileAfterCapture(sFileName);
             }
             catch (Exception ex)
             {
@@ -737,15 +737,15 @@ namespace ScreenRecorder
             }
         }
 
-        private void OpenFileAfterCapture(string sTempFileName)
+        private void OpenFileAfterCapture(string sFileName)
         {
             try
             {
                 // Nothing is opened when the option is off or no file was written. Process.Start
                 // opens the file in its associated program.
-                if (Program.bOpenFileAfterCapture && File.Exists(sTempFileName))
+                if (Program.bOpenFileAfterCapture && File.Exists(sFileName))
                 {
-                    Process.Start(sTempFileName);
+                    Process.Start(sFileName);
                 }
             }
             catch (Exception ex)

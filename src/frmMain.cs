@@ -364,9 +364,9 @@ namespace ScreenRecorder
                 // on older systems only the waveIn devices below are loaded.
                 if (Environment.OSVersion.Version.Major >= 6)
                 {
-                    LoadWasapiDevicesCombo();
+                    LoadWasapiDevicesMenu();
                 }
-                LoadWaveInDevicesCombo();
+                LoadWaveInDevicesMenu();
 
 
                 // The first entry, 8000 Hz, becomes the default sample rate through SelectedIndex
@@ -471,7 +471,7 @@ namespace ScreenRecorder
                 // the font family of the menu item itself.
                 hindiButton.Font = new System.Drawing.Font(hindiButton.Font.FontFamily, 12); //Making the font to default as same as others
                 mnuLanguage.Items.Add(hindiButton);
-                mnuLanguage.Items.Add(new ToolStripMenuItem("Suomi (Finnish)", Resources.flag_fi, new System.EventHandler(mnuLanguageItem_Click), "mnuFinish"));
+                mnuLanguage.Items.Add(new ToolStripMenuItem("Suomi (Finnish)", Resources.flag_fi, new System.EventHandler(mnuLanguageItem_Click), "mnuFinnish"));
                 mnuLanguage.Items.Add(new ToolStripMenuItem("Français (French)", Resources.flag_fr, new System.EventHandler(mnuLanguageItem_Click), "mnuFrench"));
                 mnuLanguage.Items.Add(new ToolStripMenuItem("Deutsch (German)", Resources.flag_de, new System.EventHandler(mnuLanguageItem_Click), "mnuGerman"));
                 mnuLanguage.Items.Add(new ToolStripMenuItem("Italiano (Italian)", Resources.flag_it, new System.EventHandler(mnuLanguageItem_Click), "mnuItalian"));

@@ -10,7 +10,7 @@ namespace ScreenRecorder
 
         /// <summary>
         /// Holds the camera preview. It is a child of the area panel, so it moves with the area and
-        /// is clipped to it; p_SizeChanged keeps it in the area's bottom-right corner.
+        /// is clipped to it; pnlArea_SizeChanged keeps it in the area's bottom-right corner.
         /// </summary>
         private PictureBox picWebcam = new PictureBox { Visible = false };
 
@@ -32,7 +32,7 @@ namespace ScreenRecorder
                     // The main form gets WM_GRAPHNOTIFY and hands it to HandleGraphEvent.
                     Program.oWebcam.ptrMainWindowHandle = Program.oMainForm.Handle;
                     Program.oWebcam.oContainer = picWebcam;
-                    p_SizeChanged(p, EventArgs.Empty);
+                    pnlArea_SizeChanged(pnlArea, EventArgs.Empty);
                     picWebcam.Visible = true;
                     Program.oWebcam.CaptureVideo();
                     Program.oWebcam.SetupVideoWindow();
@@ -52,12 +52,12 @@ namespace ScreenRecorder
         /// Places the preview 10 pixels inside the area's bottom-right corner, a quarter of the
         /// area wide at 4:3. Example: an 800x600 area gets a 200x150 preview at (590,440).
         /// </summary>
-        private void p_SizeChanged(object sender, EventArgs e)
+        private void pnlArea_SizeChanged(object sender, EventArgs e)
         {
             try
             {
-                picWebcam.Size = new Size(p.Width / 4, p.Width / 4 * 3 / 4);
-                picWebcam.Location = new Point(p.Width - picWebcam.Width - 10, p.Height - picWebcam.Height - 10);
+                picWebcam.Size = new Size(pnlArea.Width / 4, pnlArea.Width / 4 * 3 / 4);
+                picWebcam.Location = new Point(pnlArea.Width - picWebcam.Width - 10, pnlArea.Height - picWebcam.Height - 10);
                 // Another area form may own the preview, e.g. one frmFinish let go of.
                 if (Program.oWebcam.oContainer == picWebcam)
                 {
@@ -66,7 +66,7 @@ namespace ScreenRecorder
             }
             catch (Exception ex)
             {
-                Program.oErrorLog.Write("p_SizeChanged", ex.Message, "frmRectAreaSelection");
+                Program.oErrorLog.Write("pnlArea_SizeChanged", ex.Message, "frmRectAreaSelection");
             }
         }
 

@@ -7,7 +7,7 @@ namespace ScreenRecorder
 {
     public partial class frmRectAreaSelection : Form
     {
-        Panel p = new Panel();
+        Panel pnlArea = new Panel();
 
         /// <summary>
         /// True while the handles are shown and the panel draws its dashed outline. HideLabels
@@ -51,7 +51,7 @@ namespace ScreenRecorder
         /// than from the panel's current bounds.
         /// </summary>
         private Point pPanelStartPoint = new Point();
-        private Size pCurrentSize = new Size();
+        private Size pPanelStartSize = new Size();
 
         /// <summary>
         /// Result of the selection: the rectangle's bounds after Save, and Rectangle.Empty after
@@ -69,22 +69,22 @@ namespace ScreenRecorder
         /// When bShowRect is set, draws a 2-pixel red dashed outline (15 on, 15 off) along the
         /// panel's edges. Otherwise fills the panel gray.
         /// </summary>
-        private void p_Paint(object sender, PaintEventArgs e)
+        private void pnlArea_Paint(object sender, PaintEventArgs e)
         {
             try
             {
                 if (bShowRect == true)
                 {
                     float[] dashValues = { 15, 15 };
-                    Pen blackPen = new Pen(Color.Red);
-                    blackPen.Width = 2;
-                    blackPen.DashStyle = DashStyle.Dash;
-                    blackPen.DashPattern = dashValues;
-                    e.Graphics.DrawLine(blackPen, 1, 1, (p.Width - 1), 0);
-                    e.Graphics.DrawLine(blackPen, 0, 0, 1, (p.Height - 1));
-                    e.Graphics.DrawLine(blackPen, (p.Width - 1), 1, (p.Width - 1), (p.Height - 1));
-                    e.Graphics.DrawLine(blackPen, 0, (p.Height - 1), (p.Width - 1), (p.Height - 1));
-                    blackPen.Dispose();
+                    Pen redPen = new Pen(Color.Red);
+                    redPen.Width = 2;
+                    redPen.DashStyle = DashStyle.Dash;
+                    redPen.DashPattern = dashValues;
+                    e.Graphics.DrawLine(redPen, 1, 1, (pnlArea.Width - 1), 0);
+                    e.Graphics.DrawLine(redPen, 0, 0, 1, (pnlArea.Height - 1));
+                    e.Graphics.DrawLine(redPen, (pnlArea.Width - 1), 1, (pnlArea.Width - 1), (pnlArea.Height - 1));
+                    e.Graphics.DrawLine(redPen, 0, (pnlArea.Height - 1), (pnlArea.Width - 1), (pnlArea.Height - 1));
+                    redPen.Dispose();
                 }
                 else
                 {
@@ -93,7 +93,7 @@ namespace ScreenRecorder
             }
             catch (Exception ex)
             {
-                Program.oErrorLog.Write("p_Paint", ex.Message, "frmRectAreaSelection");
+                Program.oErrorLog.Write("pnlArea_Paint", ex.Message, "frmRectAreaSelection");
             }
         }
 
@@ -122,7 +122,7 @@ namespace ScreenRecorder
                 lblBottomBorder.Visible = true;
                 // Refresh repaints at once, so the dashed outline disappears at mouse down rather
                 // than at the next idle paint.
-                p.Refresh();
+                pnlArea.Refresh();
             }
             catch (Exception ex)
             {
@@ -170,32 +170,32 @@ namespace ScreenRecorder
             try
             {
                     bShowRect = true;
-                    lblBottomRight.Left = p.Left + p.Width - 8;
-                    lblBottomRight.Top = p.Top + p.Height - 8;
+                    lblBottomRight.Left = pnlArea.Left + pnlArea.Width - 8;
+                    lblBottomRight.Top = pnlArea.Top + pnlArea.Height - 8;
                     lblBottomRight.Visible = true;
-                    lblTopRight.Left = p.Left + p.Width - 8;
-                    lblTopRight.Top = p.Top;
+                    lblTopRight.Left = pnlArea.Left + pnlArea.Width - 8;
+                    lblTopRight.Top = pnlArea.Top;
                     lblTopRight.Visible = true;
-                    lblTopLeft.Left = p.Left;
-                    lblTopLeft.Top = p.Top;
+                    lblTopLeft.Left = pnlArea.Left;
+                    lblTopLeft.Top = pnlArea.Top;
                     lblTopLeft.Visible = true;
-                    lblBottomLeft.Left = p.Left;
-                    lblBottomLeft.Top = p.Top + p.Height - 8;
+                    lblBottomLeft.Left = pnlArea.Left;
+                    lblBottomLeft.Top = pnlArea.Top + pnlArea.Height - 8;
                     lblBottomLeft.Visible = true;
-                    lblBottom.Left = p.Left + (p.Width - 8) / 2;
-                    lblBottom.Top = p.Top + p.Height - 8;
+                    lblBottom.Left = pnlArea.Left + (pnlArea.Width - 8) / 2;
+                    lblBottom.Top = pnlArea.Top + pnlArea.Height - 8;
                     lblBottom.Visible = true;
-                    lblRight.Left = p.Left + p.Width - 8;
-                    lblRight.Top = p.Top + (p.Height - 8) / 2;
+                    lblRight.Left = pnlArea.Left + pnlArea.Width - 8;
+                    lblRight.Top = pnlArea.Top + (pnlArea.Height - 8) / 2;
                     lblRight.Visible = true;
-                    lblTop.Left = p.Left + (p.Width - 8) / 2;
-                    lblTop.Top = p.Top;
+                    lblTop.Left = pnlArea.Left + (pnlArea.Width - 8) / 2;
+                    lblTop.Top = pnlArea.Top;
                     lblTop.Visible = true;
-                    lblLeft.Left = p.Left;
-                    lblLeft.Top = p.Top + (p.Height - 8) / 2;
+                    lblLeft.Left = pnlArea.Left;
+                    lblLeft.Top = pnlArea.Top + (pnlArea.Height - 8) / 2;
                     lblLeft.Visible = true;
-                    lblCenter.Left = p.Left + (p.Width - 8) / 2;
-                    lblCenter.Top = p.Top + (p.Height - 8) / 2;
+                    lblCenter.Left = pnlArea.Left + (pnlArea.Width - 8) / 2;
+                    lblCenter.Top = pnlArea.Top + (pnlArea.Height - 8) / 2;
                     lblCenter.Visible = true;
                     ResizeBorders();
                     lblBottomRight.Visible = true;
@@ -233,7 +233,7 @@ namespace ScreenRecorder
                     // until the boxes hold this area.
                     if (bLoaded && !Program.bFullScreen && Program.oMainForm.oAreaSelection == this)
                     {
-                        Program.oMainForm.UpdateCustomResolution(p.Width, p.Height, p.Left, p.Top);
+                        Program.oMainForm.UpdateCustomResolution(pnlArea.Width, pnlArea.Height, pnlArea.Left, pnlArea.Top);
                     }
             }
             catch (Exception ex)
@@ -250,19 +250,19 @@ namespace ScreenRecorder
         {
             try
             {
-                lblLeftBorder.Height = p.Height;
-                lblLeftBorder.Left = p.Left;
-                lblLeftBorder.Top = p.Top;
-                lblRightBorder.Left = p.Left + p.Width - 1;
-                lblRightBorder.Top = p.Top;
-                lblRightBorder.Height = p.Height;
+                lblLeftBorder.Height = pnlArea.Height;
+                lblLeftBorder.Left = pnlArea.Left;
+                lblLeftBorder.Top = pnlArea.Top;
+                lblRightBorder.Left = pnlArea.Left + pnlArea.Width - 1;
+                lblRightBorder.Top = pnlArea.Top;
+                lblRightBorder.Height = pnlArea.Height;
 
-                lblTopBorder.Width = p.Width;
-                lblTopBorder.Left = p.Left;
-                lblTopBorder.Top = p.Top;
-                lblBottomBorder.Width = p.Width;
-                lblBottomBorder.Left = p.Left;
-                lblBottomBorder.Top = p.Top + p.Height - 1;
+                lblTopBorder.Width = pnlArea.Width;
+                lblTopBorder.Left = pnlArea.Left;
+                lblTopBorder.Top = pnlArea.Top;
+                lblBottomBorder.Width = pnlArea.Width;
+                lblBottomBorder.Left = pnlArea.Left;
+                lblBottomBorder.Top = pnlArea.Top + pnlArea.Height - 1;
             }
             catch (Exception ex)
             {
@@ -282,17 +282,17 @@ namespace ScreenRecorder
         {
             try
             {
-                int nBottomSpace = this.Height - (p.Top + p.Height);
-                int nRightSpace = this.Width - (p.Left + p.Width);
-                int nTopSpace = (p.Top);
-                int nLeftSpace = (p.Left);
+                int nBottomSpace = this.Height - (pnlArea.Top + pnlArea.Height);
+                int nRightSpace = this.Width - (pnlArea.Left + pnlArea.Width);
+                int nTopSpace = (pnlArea.Top);
+                int nLeftSpace = (pnlArea.Left);
 
                 // Example: rectangle at (0,0) 800x600 on a 1920x1080 form. The bottom space of 480
                 // exceeds 76, so the panel goes to (600,600), right-aligned under the rectangle.
                 if (nBottomSpace > pActions.Height)
                 {
-                    pActions.Top = p.Top + p.Height;
-                    pActions.Left = p.Left + p.Width - pActions.Width;
+                    pActions.Top = pnlArea.Top + pnlArea.Height;
+                    pActions.Left = pnlArea.Left + pnlArea.Width - pActions.Width;
                     // Left is clamped at 0 when the rectangle is narrower than the action panel
                     // near the left edge. Top is not clamped in any branch.
                     if (pActions.Left < 0)
@@ -302,8 +302,8 @@ namespace ScreenRecorder
                 }
                 else if(nTopSpace > pActions.Height)
                 {
-                    pActions.Top = p.Top - pActions.Height;
-                    pActions.Left = p.Left + p.Width - pActions.Width;
+                    pActions.Top = pnlArea.Top - pActions.Height;
+                    pActions.Left = pnlArea.Left + pnlArea.Width - pActions.Width;
                     if (pActions.Left < 0)
                     {
                         pActions.Left = 0;
@@ -311,8 +311,8 @@ namespace ScreenRecorder
                 }
                 else if (nRightSpace > pActions.Width)
                 {
-                    pActions.Top = p.Top + p.Height - pActions.Height;
-                    pActions.Left = p.Left + p.Width; 
+                    pActions.Top = pnlArea.Top + pnlArea.Height - pActions.Height;
+                    pActions.Left = pnlArea.Left + pnlArea.Width; 
                     if (pActions.Left < 0)
                     {
                         pActions.Left = 0;
@@ -320,8 +320,8 @@ namespace ScreenRecorder
                 }
                 else if (nLeftSpace > pActions.Width)
                 {
-                    pActions.Top = p.Top + p.Height - pActions.Height;
-                    pActions.Left = p.Left - pActions.Width;
+                    pActions.Top = pnlArea.Top + pnlArea.Height - pActions.Height;
+                    pActions.Left = pnlArea.Left - pActions.Width;
                     if (pActions.Left < 0)
                     {
                         pActions.Left = 0;
@@ -329,8 +329,8 @@ namespace ScreenRecorder
                 }
                 else
                 {
-                    pActions.Top = p.Top + p.Height - 10 - pActions.Height;
-                    pActions.Left = p.Left + p.Width - 10 - pActions.Width;
+                    pActions.Top = pnlArea.Top + pnlArea.Height - 10 - pActions.Height;
+                    pActions.Left = pnlArea.Left + pnlArea.Width - 10 - pActions.Width;
                     if (pActions.Left < 0)
                     {
                         pActions.Left = 0;
@@ -350,7 +350,7 @@ namespace ScreenRecorder
             {
                 // No location snapshot is taken here because this corner changes only the size.
                 pStartPoint = Cursor.Position;
-                pCurrentSize = p.Size;
+                pPanelStartSize = pnlArea.Size;
                 // Capture sends mouse messages to this handle while the button is held, so moves
                 // outside its 8-pixel square still reach the move handler. Capture is taken before
                 // HideLabels runs.
@@ -389,28 +389,28 @@ namespace ScreenRecorder
                 {
                     int nDiffX = Cursor.Position.X - pStartPoint.X;
                     int nDiffY = Cursor.Position.Y - pStartPoint.Y;
-                    Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height + nDiffY);
+                    Size s = new Size(pPanelStartSize.Width + nDiffX, pPanelStartSize.Height + nDiffY);
                     int nNewHeight = s.Height;
                     int nNewWidth = s.Width;
 
                     // The clamped nNewHeight and nNewWidth feed only the screen-bounds test below.
-                    // p.Size is set from s, and the panel's own MinimumSize of 120x120 limits what
+                    // pnlArea.Size is set from s, and the panel's own MinimumSize of 120x120 limits what
                     // it accepts.
-                    if (nNewHeight < p.MinimumSize.Height)
+                    if (nNewHeight < pnlArea.MinimumSize.Height)
                     {
-                        nNewHeight = p.MinimumSize.Height;
+                        nNewHeight = pnlArea.MinimumSize.Height;
                     }
-                    if (nNewWidth < p.MinimumSize.Width)
+                    if (nNewWidth < pnlArea.MinimumSize.Width)
                     {
-                        nNewWidth = p.MinimumSize.Width;
+                        nNewWidth = pnlArea.MinimumSize.Width;
                     }
 
                     // The new size is applied only if the right and bottom edges stay inside the
                     // primary bounds. Otherwise the panel keeps its last accepted size, so a fast
                     // drag past the edge can stop short of it.
-                    if (p.Left + nNewWidth <= Program.GetPrimaryBoundsWidth() && p.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    if (pnlArea.Left + nNewWidth <= Program.GetPrimaryBoundsWidth() && pnlArea.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
                     {
-                        p.Size = s;
+                        pnlArea.Size = s;
                     }
 
                     ResizeBorders();
@@ -427,8 +427,8 @@ namespace ScreenRecorder
             try
             {
                 pStartPoint = Cursor.Position;
-                pPanelStartPoint = p.Location;
-                pCurrentSize = p.Size;
+                pPanelStartPoint = pnlArea.Location;
+                pPanelStartSize = pnlArea.Size;
                 lblTopRight.Capture = true;
                 bResizeProgress = true;
                 HideLabels();
@@ -464,26 +464,26 @@ namespace ScreenRecorder
                 {
                     int nDiffX = Cursor.Position.X - pStartPoint.X;
                     int nDiffY = Cursor.Position.Y - pStartPoint.Y;
-                    Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height - nDiffY);
+                    Size s = new Size(pPanelStartSize.Width + nDiffX, pPanelStartSize.Height - nDiffY);
                     int nNewHeight = s.Height;
                     int nNewWidth = s.Width;
 
-                    if (nNewHeight < p.MinimumSize.Height)
+                    if (nNewHeight < pnlArea.MinimumSize.Height)
                     {
-                        nNewHeight = p.MinimumSize.Height;
+                        nNewHeight = pnlArea.MinimumSize.Height;
                     }
-                    if (nNewWidth < p.MinimumSize.Width)
+                    if (nNewWidth < pnlArea.MinimumSize.Width)
                     {
-                        nNewWidth = p.MinimumSize.Width;
+                        nNewWidth = pnlArea.MinimumSize.Width;
                     }
 
                     // The second and third terms check the new top edge and the unchanged bottom
                     // edge against the primary bounds. Top is computed from the mouse-down
                     // location, so repeated events do not accumulate.
-                    if (p.Left + nNewWidth <= Program.GetPrimaryBoundsWidth() && pPanelStartPoint.Y + nDiffY >= 0 && pPanelStartPoint.Y + nDiffY + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    if (pnlArea.Left + nNewWidth <= Program.GetPrimaryBoundsWidth() && pPanelStartPoint.Y + nDiffY >= 0 && pPanelStartPoint.Y + nDiffY + nNewHeight <= Program.GetPrimaryBoundsHeight())
                     {
-                        p.Size = s;
-                        p.Top = pPanelStartPoint.Y + nDiffY;
+                        pnlArea.Size = s;
+                        pnlArea.Top = pPanelStartPoint.Y + nDiffY;
                     }
 
                     ResizeBorders();
@@ -500,8 +500,8 @@ namespace ScreenRecorder
             try
             {
                 pStartPoint = Cursor.Position;
-                pPanelStartPoint = p.Location;
-                pCurrentSize = p.Size;
+                pPanelStartPoint = pnlArea.Location;
+                pPanelStartSize = pnlArea.Size;
                 lblTopLeft.Capture = true;
                 bResizeProgress = true;
                 HideLabels();
@@ -536,26 +536,26 @@ namespace ScreenRecorder
                 {
                     int nDiffX = Cursor.Position.X - pStartPoint.X;
                     int nDiffY = Cursor.Position.Y - pStartPoint.Y;
-                    Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height - nDiffY);
+                    Size s = new Size(pPanelStartSize.Width - nDiffX, pPanelStartSize.Height - nDiffY);
                     int nNewHeight = s.Height;
                     int nNewWidth = s.Width;
 
-                    if (nNewHeight < p.MinimumSize.Height)
+                    if (nNewHeight < pnlArea.MinimumSize.Height)
                     {
-                        nNewHeight = p.MinimumSize.Height;
+                        nNewHeight = pnlArea.MinimumSize.Height;
                     }
-                    if (nNewWidth < p.MinimumSize.Width)
+                    if (nNewWidth < pnlArea.MinimumSize.Width)
                     {
-                        nNewWidth = p.MinimumSize.Width;
+                        nNewWidth = pnlArea.MinimumSize.Width;
                     }
 
                     // Left and top are tested from the mouse-down location plus total travel. A
                     // rejected move leaves both the size and the location unchanged.
                     if (pPanelStartPoint.X + nDiffX >= 0 && pPanelStartPoint.X + nDiffX + nNewWidth <= Program.GetPrimaryBoundsWidth() && pPanelStartPoint.Y + nDiffY >= 0 && pPanelStartPoint.Y + nDiffY + nNewHeight <= Program.GetPrimaryBoundsHeight())
                     {
-                        p.Size = s;
-                        p.Top = pPanelStartPoint.Y + nDiffY;
-                        p.Left = pPanelStartPoint.X + nDiffX;
+                        pnlArea.Size = s;
+                        pnlArea.Top = pPanelStartPoint.Y + nDiffY;
+                        pnlArea.Left = pPanelStartPoint.X + nDiffX;
                     }
 
                     ResizeBorders();
@@ -572,8 +572,8 @@ namespace ScreenRecorder
             try
             {
                 pStartPoint = Cursor.Position;
-                pPanelStartPoint = p.Location;
-                pCurrentSize = p.Size;
+                pPanelStartPoint = pnlArea.Location;
+                pPanelStartSize = pnlArea.Size;
                 lblBottomLeft.Capture = true;
                 bResizeProgress = true;
                 HideLabels();
@@ -608,23 +608,23 @@ namespace ScreenRecorder
                 {
                     int nDiffX = Cursor.Position.X - pStartPoint.X;
                     int nDiffY = Cursor.Position.Y - pStartPoint.Y;
-                    Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height + nDiffY);
+                    Size s = new Size(pPanelStartSize.Width - nDiffX, pPanelStartSize.Height + nDiffY);
                     int nNewHeight = s.Height;
                     int nNewWidth = s.Width;
 
-                    if (nNewHeight < p.MinimumSize.Height)
+                    if (nNewHeight < pnlArea.MinimumSize.Height)
                     {
-                        nNewHeight = p.MinimumSize.Height;
+                        nNewHeight = pnlArea.MinimumSize.Height;
                     }
-                    if (nNewWidth < p.MinimumSize.Width)
+                    if (nNewWidth < pnlArea.MinimumSize.Width)
                     {
-                        nNewWidth = p.MinimumSize.Width;
+                        nNewWidth = pnlArea.MinimumSize.Width;
                     }
 
-                    if (pPanelStartPoint.X + nDiffX >= 0 && pPanelStartPoint.X + nDiffX + nNewWidth <= Program.GetPrimaryBoundsWidth() && p.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    if (pPanelStartPoint.X + nDiffX >= 0 && pPanelStartPoint.X + nDiffX + nNewWidth <= Program.GetPrimaryBoundsWidth() && pnlArea.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
                     {
-                        p.Size = s;
-                        p.Left = pPanelStartPoint.X + nDiffX;
+                        pnlArea.Size = s;
+                        pnlArea.Left = pPanelStartPoint.X + nDiffX;
                     }
 
                     ResizeBorders();
@@ -641,8 +641,8 @@ namespace ScreenRecorder
             try
             {
                 pStartPoint = Cursor.Position;
-                pPanelStartPoint = p.Location;
-                pCurrentSize = p.Size;
+                pPanelStartPoint = pnlArea.Location;
+                pPanelStartSize = pnlArea.Size;
                 lblBottom.Capture = true;
                 bResizeProgress = true;
                 HideLabels();
@@ -672,17 +672,17 @@ namespace ScreenRecorder
                 if (bResizeProgress == true)
                 {
                     int nDiffY = Cursor.Position.Y - pStartPoint.Y;
-                    Size s = new Size(pCurrentSize.Width, pCurrentSize.Height + nDiffY);
+                    Size s = new Size(pPanelStartSize.Width, pPanelStartSize.Height + nDiffY);
                     int nNewHeight = s.Height;
 
-                    if (nNewHeight < p.MinimumSize.Height)
+                    if (nNewHeight < pnlArea.MinimumSize.Height)
                     {
-                        nNewHeight = p.MinimumSize.Height;
+                        nNewHeight = pnlArea.MinimumSize.Height;
                     }
 
-                    if (p.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
+                    if (pnlArea.Top + nNewHeight <= Program.GetPrimaryBoundsHeight())
                     {
-                        p.Size = s;
+                        pnlArea.Size = s;
                     }
 
                     ResizeBorders();
@@ -699,8 +699,8 @@ namespace ScreenRecorder
             try
             {
                 pStartPoint = Cursor.Position;
-                pPanelStartPoint = p.Location;
-                pCurrentSize = p.Size;
+                pPanelStartPoint = pnlArea.Location;
+                pPanelStartSize = pnlArea.Size;
                 lblRight.Capture = true;
                 bResizeProgress = true;
                 HideLabels();
@@ -730,16 +730,16 @@ namespace ScreenRecorder
                 if (bResizeProgress == true)
                 {
                     int nDiffX = (Cursor.Position.X - pStartPoint.X);
-                    Size s = new Size(pCurrentSize.Width + nDiffX, pCurrentSize.Height);
+                    Size s = new Size(pPanelStartSize.Width + nDiffX, pPanelStartSize.Height);
                     int nNewWidth = s.Width;
-                    if (nNewWidth < p.MinimumSize.Width)
+                    if (nNewWidth < pnlArea.MinimumSize.Width)
                     {
-                        nNewWidth = p.MinimumSize.Width;
+                        nNewWidth = pnlArea.MinimumSize.Width;
                     }
 
-                    if (p.Left + nNewWidth <= Program.GetPrimaryBoundsWidth())
+                    if (pnlArea.Left + nNewWidth <= Program.GetPrimaryBoundsWidth())
                     {
-                        p.Size = s;
+                        pnlArea.Size = s;
                     }
 
                     ResizeBorders();
@@ -756,8 +756,8 @@ namespace ScreenRecorder
             try
             {
                 pStartPoint = Cursor.Position;
-                pPanelStartPoint = p.Location;
-                pCurrentSize = p.Size;
+                pPanelStartPoint = pnlArea.Location;
+                pPanelStartSize = pnlArea.Size;
                 lblTop.Capture = true;
                 bResizeProgress = true;
                 HideLabels();
@@ -791,17 +791,17 @@ namespace ScreenRecorder
                 if (bResizeProgress == true)
                 {
                     int nDiffY = Cursor.Position.Y - pStartPoint.Y;
-                    Size s = new Size(pCurrentSize.Width, pCurrentSize.Height - nDiffY);
+                    Size s = new Size(pPanelStartSize.Width, pPanelStartSize.Height - nDiffY);
                     int nNewHeight = s.Height;
-                    if (nNewHeight < p.MinimumSize.Height)
+                    if (nNewHeight < pnlArea.MinimumSize.Height)
                     {
-                        nNewHeight = p.MinimumSize.Height;
+                        nNewHeight = pnlArea.MinimumSize.Height;
                     }
 
                     if (pPanelStartPoint.Y + nDiffY >= 0 && pPanelStartPoint.Y + nDiffY + nNewHeight <= Program.GetPrimaryBoundsHeight())
                     {
-                        p.Size = s;
-                        p.Top = pPanelStartPoint.Y + nDiffY;
+                        pnlArea.Size = s;
+                        pnlArea.Top = pPanelStartPoint.Y + nDiffY;
                     }
 
                     ResizeBorders();
@@ -818,8 +818,8 @@ namespace ScreenRecorder
             try
             {
                 pStartPoint = Cursor.Position;
-                pPanelStartPoint = p.Location;
-                pCurrentSize = p.Size;
+                pPanelStartPoint = pnlArea.Location;
+                pPanelStartSize = pnlArea.Size;
                 lblLeft.Capture = true;
                 bResizeProgress = true;
                 HideLabels();
@@ -853,17 +853,17 @@ namespace ScreenRecorder
                 if (bResizeProgress == true)
                 {
                     int nDiffX = (Cursor.Position.X - pStartPoint.X);
-                    Size s = new Size(pCurrentSize.Width - nDiffX, pCurrentSize.Height);
+                    Size s = new Size(pPanelStartSize.Width - nDiffX, pPanelStartSize.Height);
                     int nNewWidth = s.Width;
-                    if (nNewWidth < p.MinimumSize.Width)
+                    if (nNewWidth < pnlArea.MinimumSize.Width)
                     {
-                        nNewWidth = p.MinimumSize.Width;
+                        nNewWidth = pnlArea.MinimumSize.Width;
                     }
 
                     if (pPanelStartPoint.X + nDiffX >= 0 && pPanelStartPoint.X + nDiffX + nNewWidth <= Program.GetPrimaryBoundsWidth())
                     {
-                        p.Size = s;
-                        p.Left = pPanelStartPoint.X + nDiffX;
+                        pnlArea.Size = s;
+                        pnlArea.Left = pPanelStartPoint.X + nDiffX;
                     }
 
                     ResizeBorders();
@@ -880,8 +880,8 @@ namespace ScreenRecorder
             try
             {
                 pStartPoint = Cursor.Position;
-                pPanelStartPoint = p.Location;
-                pCurrentSize = p.Size;
+                pPanelStartPoint = pnlArea.Location;
+                pPanelStartSize = pnlArea.Size;
                 lblCenter.Capture = true;
                 bResizeProgress = true;
                 HideLabels();
@@ -930,10 +930,10 @@ namespace ScreenRecorder
                     // One test covers both axes. If the right or bottom edge would leave the
                     // primary bounds, neither coordinate changes, so the rectangle also stops
                     // moving along the other axis.
-                    if (nNewLeft + p.Width <= Program.GetPrimaryBoundsWidth() && nNewTop + p.Height <= Program.GetPrimaryBoundsHeight())
+                    if (nNewLeft + pnlArea.Width <= Program.GetPrimaryBoundsWidth() && nNewTop + pnlArea.Height <= Program.GetPrimaryBoundsHeight())
                     {
-                        p.Left = nNewLeft;
-                        p.Top = nNewTop;
+                        pnlArea.Left = nNewLeft;
+                        pnlArea.Top = nNewTop;
                     }
 
                     ResizeBorders();
@@ -972,22 +972,22 @@ namespace ScreenRecorder
                 Rectangle oCaptureRectangle = Screen.PrimaryScreen.Bounds;
                 cScreenshot.ScaleRectangle(ref oCaptureRectangle);
                 this.Bounds = oCaptureRectangle;
-                p.BackColor = Color.Gray;
-                p.BorderStyle = BorderStyle.None;
-                p.Visible = false;
+                pnlArea.BackColor = Color.Gray;
+                pnlArea.BorderStyle = BorderStyle.None;
+                pnlArea.Visible = false;
                 // Smallest size the panel accepts when a handle drag sets its size.
-                p.MinimumSize = new Size(120, 120);
-                p.Paint += new PaintEventHandler(p_Paint);
-                p.Controls.Add(picWebcam);
-                p.SizeChanged += new EventHandler(p_SizeChanged);
+                pnlArea.MinimumSize = new Size(120, 120);
+                pnlArea.Paint += new PaintEventHandler(pnlArea_Paint);
+                pnlArea.Controls.Add(picWebcam);
+                pnlArea.SizeChanged += new EventHandler(pnlArea_SizeChanged);
                 lblBottomRight.BackColor = Color.Red;
                 lblBottomRight.Cursor = Cursors.SizeNWSE;
                 lblBottomRight.Width = 8;
                 lblBottomRight.Height = 8;
                 // The panel still has its default location and size at this point. Load replaces
                 // these positions through ShowLabelsAndPosition.
-                lblBottomRight.Left = p.Left + p.Width - 8;
-                lblBottomRight.Top = p.Top + p.Height - 8;
+                lblBottomRight.Left = pnlArea.Left + pnlArea.Width - 8;
+                lblBottomRight.Top = pnlArea.Top + pnlArea.Height - 8;
                 lblBottomRight.Visible = false;
                 lblBottomRight.MouseDown += new MouseEventHandler(lblBottomRight_MouseDown);
                 lblBottomRight.MouseUp += new MouseEventHandler(lblBottomRight_MouseUp);
@@ -997,8 +997,8 @@ namespace ScreenRecorder
                 lblTopRight.Cursor = Cursors.SizeNESW;
                 lblTopRight.Width = 8;
                 lblTopRight.Height = 8;
-                lblTopRight.Left = p.Left + p.Width - 8;
-                lblTopRight.Top = p.Top;
+                lblTopRight.Left = pnlArea.Left + pnlArea.Width - 8;
+                lblTopRight.Top = pnlArea.Top;
                 lblTopRight.Visible = false;
                 lblTopRight.MouseDown += new MouseEventHandler(lblTopRight_MouseDown);
                 lblTopRight.MouseUp += new MouseEventHandler(lblTopRight_MouseUp);
@@ -1008,8 +1008,8 @@ namespace ScreenRecorder
                 lblTopLeft.Cursor = Cursors.SizeNWSE;
                 lblTopLeft.Width = 8;
                 lblTopLeft.Height = 8;
-                lblTopLeft.Left = p.Left;
-                lblTopLeft.Top = p.Top;
+                lblTopLeft.Left = pnlArea.Left;
+                lblTopLeft.Top = pnlArea.Top;
                 lblTopLeft.Visible = false;
                 lblTopLeft.MouseDown += new MouseEventHandler(lblTopLeft_MouseDown);
                 lblTopLeft.MouseUp += new MouseEventHandler(lblTopLeft_MouseUp);
@@ -1019,8 +1019,8 @@ namespace ScreenRecorder
                 lblBottomLeft.Cursor = Cursors.SizeNESW;
                 lblBottomLeft.Width = 8;
                 lblBottomLeft.Height = 8;
-                lblBottomLeft.Left = p.Left;
-                lblBottomLeft.Top = p.Top + p.Height - 8;
+                lblBottomLeft.Left = pnlArea.Left;
+                lblBottomLeft.Top = pnlArea.Top + pnlArea.Height - 8;
                 lblBottomLeft.Visible = false;
                 lblBottomLeft.MouseDown += new MouseEventHandler(lblBottomLeft_MouseDown);
                 lblBottomLeft.MouseUp += new MouseEventHandler(lblBottomLeft_MouseUp);
@@ -1030,8 +1030,8 @@ namespace ScreenRecorder
                 lblBottom.Cursor = Cursors.SizeNS;
                 lblBottom.Width = 8;
                 lblBottom.Height = 8;
-                lblBottom.Left = p.Left + (p.Width - 8) / 2;
-                lblBottom.Top = p.Top + p.Height - 8;
+                lblBottom.Left = pnlArea.Left + (pnlArea.Width - 8) / 2;
+                lblBottom.Top = pnlArea.Top + pnlArea.Height - 8;
                 lblBottom.Visible = false;
                 lblBottom.MouseDown += new MouseEventHandler(lblBottom_MouseDown);
                 lblBottom.MouseUp += new MouseEventHandler(lblBottom_MouseUp);
@@ -1041,8 +1041,8 @@ namespace ScreenRecorder
                 lblRight.Cursor = Cursors.SizeWE;
                 lblRight.Width = 8;
                 lblRight.Height = 8;
-                lblRight.Left = p.Left + p.Width - 8;
-                lblRight.Top = p.Top + (p.Height - 8) / 2;
+                lblRight.Left = pnlArea.Left + pnlArea.Width - 8;
+                lblRight.Top = pnlArea.Top + (pnlArea.Height - 8) / 2;
                 lblRight.Visible = false;
                 lblRight.MouseDown += new MouseEventHandler(lblRight_MouseDown);
                 lblRight.MouseUp += new MouseEventHandler(lblRight_MouseUp);
@@ -1052,8 +1052,8 @@ namespace ScreenRecorder
                 lblTop.Cursor = Cursors.SizeNS;
                 lblTop.Width = 8;
                 lblTop.Height = 8;
-                lblTop.Left = p.Left + (p.Width - 8) / 2;
-                lblTop.Top = p.Top;
+                lblTop.Left = pnlArea.Left + (pnlArea.Width - 8) / 2;
+                lblTop.Top = pnlArea.Top;
                 lblTop.Visible = false;
                 lblTop.MouseDown += new MouseEventHandler(lblTop_MouseDown);
                 lblTop.MouseUp += new MouseEventHandler(lblTop_MouseUp);
@@ -1063,8 +1063,8 @@ namespace ScreenRecorder
                 lblLeft.Cursor = Cursors.SizeWE;
                 lblLeft.Width = 8;
                 lblLeft.Height = 8;
-                lblLeft.Left = p.Left;
-                lblLeft.Top = p.Top + (p.Height - 8) / 2;
+                lblLeft.Left = pnlArea.Left;
+                lblLeft.Top = pnlArea.Top + (pnlArea.Height - 8) / 2;
                 lblLeft.Visible = false;
                 lblLeft.MouseDown += new MouseEventHandler(lblLeft_MouseDown);
                 lblLeft.MouseUp += new MouseEventHandler(lblLeft_MouseUp);
@@ -1074,8 +1074,8 @@ namespace ScreenRecorder
                 lblCenter.Cursor = Cursors.SizeAll;
                 lblCenter.Width = 8;
                 lblCenter.Height = 8;
-                lblCenter.Left = p.Left + (p.Width - 8) / 2;
-                lblCenter.Top = p.Top + (p.Height - 8) / 2;
+                lblCenter.Left = pnlArea.Left + (pnlArea.Width - 8) / 2;
+                lblCenter.Top = pnlArea.Top + (pnlArea.Height - 8) / 2;
                 lblCenter.Visible = false;
                 lblCenter.MouseDown += new MouseEventHandler(lblCenter_MouseDown);
                 lblCenter.MouseUp += new MouseEventHandler(lblCenter_MouseUp);
@@ -1086,7 +1086,7 @@ namespace ScreenRecorder
                 lblLeftBorder.BackColor = Color.Red;
                 lblLeftBorder.Left = 0;
                 lblLeftBorder.Top = 0;
-                lblLeftBorder.Height = p.Height;
+                lblLeftBorder.Height = pnlArea.Height;
                 // With no anchors the borders are not stretched along with the form; ResizeBorders
                 // alone places them.
                 lblLeftBorder.Anchor = System.Windows.Forms.AnchorStyles.None;
@@ -1094,13 +1094,13 @@ namespace ScreenRecorder
                 lblRightBorder.AutoSize = false;
                 lblRightBorder.Width = 1;
                 lblRightBorder.BackColor = Color.Red;
-                lblRightBorder.Left = p.Width - 1;
+                lblRightBorder.Left = pnlArea.Width - 1;
                 lblRightBorder.Top = 0;
-                lblRightBorder.Height = p.Height;
+                lblRightBorder.Height = pnlArea.Height;
                 lblRightBorder.Anchor = System.Windows.Forms.AnchorStyles.None;
 
                 lblTopBorder.AutoSize = false;
-                lblTopBorder.Width = p.Width;
+                lblTopBorder.Width = pnlArea.Width;
                 lblTopBorder.BackColor = Color.Red;
                 lblTopBorder.Left = 0;
                 lblTopBorder.Top = 0;
@@ -1108,10 +1108,10 @@ namespace ScreenRecorder
                 lblTopBorder.Anchor = System.Windows.Forms.AnchorStyles.None;
 
                 lblBottomBorder.AutoSize = false;
-                lblBottomBorder.Width = p.Width;
+                lblBottomBorder.Width = pnlArea.Width;
                 lblBottomBorder.BackColor = Color.Red;
                 lblBottomBorder.Left = 0;
-                lblBottomBorder.Top = p.Height - 1;
+                lblBottomBorder.Top = pnlArea.Height - 1;
                 lblBottomBorder.Height = 1;
                 lblBottomBorder.Anchor = System.Windows.Forms.AnchorStyles.None;
 
@@ -1124,9 +1124,9 @@ namespace ScreenRecorder
                 this.Controls.Add(lblTopBorder);
                 this.Controls.Add(lblBottomBorder);
                 // Order matters here. pActions (from InitializeComponent) and the four border
-                // labels end up above the panel. Handles added after p start below it until
+                // labels end up above the panel. Handles added after pnlArea start below it until
                 // ShowLabelsAndPosition brings them to front.
-                this.Controls.Add(p);
+                this.Controls.Add(pnlArea);
                 this.Controls.Add(lblBottomRight);
                 this.Controls.Add(lblTopRight);
                 this.Controls.Add(lblTopLeft);
@@ -1154,10 +1154,10 @@ namespace ScreenRecorder
         {
             try
             {
-                int nRemaining = Program.GetPrimaryBoundsHeight() - (nHeight + p.Top);
+                int nRemaining = Program.GetPrimaryBoundsHeight() - (nHeight + pnlArea.Top);
                 if (nRemaining < 0)
                 {
-                    p.Top = p.Top + nRemaining;
+                    pnlArea.Top = pnlArea.Top + nRemaining;
                     ShowLabelsAndPosition();
                 }
             }
@@ -1175,10 +1175,10 @@ namespace ScreenRecorder
         {
             try
             {
-                int nRemaining = Program.GetPrimaryBoundsWidth() - (nWidth + p.Left);
+                int nRemaining = Program.GetPrimaryBoundsWidth() - (nWidth + pnlArea.Left);
                 if (nRemaining < 0)
                 {
-                    p.Left = p.Left + nRemaining;
+                    pnlArea.Left = pnlArea.Left + nRemaining;
                     ShowLabelsAndPosition();
                 }
             }
@@ -1192,8 +1192,8 @@ namespace ScreenRecorder
         {
             try
             {
-                p.Width = nWidth;
-                p.Height = nHeight;
+                pnlArea.Width = nWidth;
+                pnlArea.Height = nHeight;
                 ShowLabelsAndPosition();
             }
             catch (Exception ex)
@@ -1206,10 +1206,10 @@ namespace ScreenRecorder
         {
             try
             {
-                p.Width = nWidth;
-                p.Height = nHeight;
-                p.Left = nTempLeft;
-                p.Top = nTempTop;
+                pnlArea.Width = nWidth;
+                pnlArea.Height = nHeight;
+                pnlArea.Left = nTempLeft;
+                pnlArea.Top = nTempTop;
                 ShowLabelsAndPosition();
             }
             catch (Exception ex)
@@ -1231,27 +1231,27 @@ namespace ScreenRecorder
                 {
                     if (Program.bWithoutTaskBar == false)
                     {
-                        p.Left = 0;
-                        p.Top = 0;
-                        p.Width = Program.GetPrimaryBoundsWidth();
-                        p.Height = Program.GetPrimaryBoundsHeight();
+                        pnlArea.Left = 0;
+                        pnlArea.Top = 0;
+                        pnlArea.Width = Program.GetPrimaryBoundsWidth();
+                        pnlArea.Height = Program.GetPrimaryBoundsHeight();
                     }
                     else
                     {
                         // The working area's origin is not always (0,0), so its X and Y are used
                         // rather than zero.
-                        p.Left = Screen.PrimaryScreen.WorkingArea.X;
-                        p.Top = Screen.PrimaryScreen.WorkingArea.Y;
-                        p.Width = Program.GetPrimaryWorkingAreaWidth();
-                        p.Height = Program.GetPrimaryWorkingAreaHeight();
+                        pnlArea.Left = Screen.PrimaryScreen.WorkingArea.X;
+                        pnlArea.Top = Screen.PrimaryScreen.WorkingArea.Y;
+                        pnlArea.Width = Program.GetPrimaryWorkingAreaWidth();
+                        pnlArea.Height = Program.GetPrimaryWorkingAreaHeight();
                     }
                 }
                 else
                 {
-                    p.Width = Program.nSelectedResWidth;
-                    p.Height = Program.nSelectedResHeight;
-                    p.Left = Program.nOffSetX;
-                    p.Top = Program.nOffsetY;
+                    pnlArea.Width = Program.nSelectedResWidth;
+                    pnlArea.Height = Program.nSelectedResHeight;
+                    pnlArea.Left = Program.nOffSetX;
+                    pnlArea.Top = Program.nOffsetY;
                 }
                 ShowLabelsAndPosition();
             }
@@ -1279,11 +1279,11 @@ namespace ScreenRecorder
                     this.BackColor = Color.Gray;
                     pActions.Visible = false;
                 }
-                p.Visible = true;
-                p.Width = 800;
-                p.Height = 600;
-                p.Left = 0;
-                p.Top = 0;
+                pnlArea.Visible = true;
+                pnlArea.Width = 800;
+                pnlArea.Height = 600;
+                pnlArea.Left = 0;
+                pnlArea.Top = 0;
 
                 ImageSettings oIs = new ImageSettings();
                 oIs.ImageNormal = Properties.Resources.Save_n;
@@ -1337,7 +1337,7 @@ namespace ScreenRecorder
                 bTakeScreenshot = true;
                 // The form is borderless and placed at the screen bounds, so the panel's client
                 // location is also its offset from the form's top-left corner.
-                oRectScreen = new Rectangle(p.Location, p.Size);
+                oRectScreen = new Rectangle(pnlArea.Location, pnlArea.Size);
                 this.Close();
             }
             catch (Exception ex)

@@ -32,7 +32,7 @@ namespace ScreenRecorder.Tests
                     Ui.Get<ToolStripMenuItem>(oMain, "mnu640x480").PerformClick();
                     // The window is moved out of the way of the handles, as a user would.
                     oMain.Location = Point.Empty;
-                    Panel p = Ui.Get<Panel>(oMain.oAreaSelection, "p");
+                    Panel p = Ui.Get<Panel>(oMain.oAreaSelection, "pnlArea");
                     int nLeft = (Program.GetPrimaryBoundsWidth() - 640) / 2;
                     int nTop = (Program.GetPrimaryBoundsHeight() - 480) / 2;
                     Assert.Equal(new Rectangle(nLeft, nTop, 640, 480), p.Bounds);
@@ -48,7 +48,7 @@ namespace ScreenRecorder.Tests
                     // The screenshot picker is the same form, but its drags are not the recording area.
                     oPicker.Show();
                     Drag(oPicker, "lblBottomRight", 50, 50);
-                    Assert.Equal(new Size(850, 650), Ui.Get<Panel>(oPicker, "p").Size);
+                    Assert.Equal(new Size(850, 650), Ui.Get<Panel>(oPicker, "pnlArea").Size);
                     Assert.True(Ui.Get<Panel>(oPicker, "pActions").Visible);
                     Assert.False(Ui.Get<Panel>(oMain.oAreaSelection, "pActions").Visible);
                     Assert.Equal(540, Program.nCustomResWidth);
@@ -75,7 +75,7 @@ namespace ScreenRecorder.Tests
                 {
                     Ui.Get<ToolStripMenuItem>(oMain, "mnu800x600").PerformClick();
                     oArea = oMain.oAreaSelection;
-                    Panel p = Ui.Get<Panel>(oArea, "p");
+                    Panel p = Ui.Get<Panel>(oArea, "pnlArea");
                     // The stand-in camera draws its frame as a panel inside the preview's container.
                     System.Func<Control> fFrame = () => Program.oWebcam.oContainer?.Controls.Cast<Control>().FirstOrDefault(o => o.Name == "StandInVideoWindow" && o.Visible);
 

@@ -156,7 +156,7 @@ namespace ScreenRecorder.Tests
                     Program.sFFMPEGPath = sScript;
                     // On its own thread, as the program starts it, so that a scan that never ends
                     // fails the test.
-                    System.Threading.Thread oScan = new System.Threading.Thread(() => Ui.Call(oMain, "GetDhowDeviceList"));
+                    System.Threading.Thread oScan = new System.Threading.Thread(() => Ui.Call(oMain, "GetDshowDeviceList"));
                     oScan.IsBackground = true;
                     oScan.Start();
                     Assert.True(oScan.Join(30000));

@@ -206,7 +206,7 @@ namespace ScreenRecorder.Tests
                 try
                 {
                     Ui.Get<ToolStripMenuItem>(oMain, "mnu640x480").PerformClick();
-                    Panel p = Ui.Get<Panel>(oMain.oAreaSelection, "p");
+                    Panel p = Ui.Get<Panel>(oMain.oAreaSelection, "pnlArea");
                     Point pArea = p.Location;
                     NumericUpDown nTxtWidth = Ui.Get<NumericUpDown>(oMain, "nTxtWidth");
                     NumericUpDown nTxtHeight = Ui.Get<NumericUpDown>(oMain, "nTxtHeight");
@@ -221,7 +221,7 @@ namespace ScreenRecorder.Tests
                     string sFile = Record(oMain, 3000);
                     double nDuration;
                     Assert.Equal("video 502x378", Probe(sFile, out nDuration)[0]);
-                    Assert.Equal(new Rectangle(pArea, new Size(502, 378)), Ui.Get<Panel>(oMain.oAreaSelection, "p").Bounds);
+                    Assert.Equal(new Rectangle(pArea, new Size(502, 378)), Ui.Get<Panel>(oMain.oAreaSelection, "pnlArea").Bounds);
                 }
                 finally
                 {
@@ -244,7 +244,7 @@ namespace ScreenRecorder.Tests
                 try
                 {
                     Ui.Get<ToolStripMenuItem>(oMain, "mnu640x480").PerformClick();
-                    Rectangle oArea = Ui.Get<Panel>(oMain.oAreaSelection, "p").Bounds;
+                    Rectangle oArea = Ui.Get<Panel>(oMain.oAreaSelection, "pnlArea").Bounds;
                     List<int> lstPointerPixels = new List<int>();
                     foreach (bool bRecordMouse in new[] { false, true })
                     {

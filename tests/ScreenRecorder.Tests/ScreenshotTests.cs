@@ -21,10 +21,10 @@ namespace ScreenRecorder.Tests
         private static readonly Rectangle oWindowBounds = new Rectangle(120, 40, 300, 200);
 
         /// <summary>
-        /// Runs the job on a shown main window beside the coloured window, with the recording
-        /// folder empty, and returns the one PNG the job wrote.
+        /// Runs the capture on a shown main window beside the coloured window, with the recording
+        /// folder empty, and returns the one PNG the capture wrote.
         /// </summary>
-        private static Bitmap RunJob(Action<frmMain> oJob)
+        private static Bitmap RunCapture(Action<frmMain> oCapture)
         {
             string sFile = null;
             Process oWindow = Process.Start(new ProcessStartInfo("ffplay", "-loglevel error -nostats -an -noborder -left " + oWindowBounds.X + " -top " + oWindowBounds.Y
@@ -45,7 +45,7 @@ namespace ScreenRecorder.Tests
                     Ui.Pump(300);
                     try
                     {
-                        oJob(oMain);
+                        oCapture(oMain);
                         Ui.WaitFor(() => Directory.Exists(Program.sRecordingLocation) && Directory.GetFiles(Program.sRecordingLocation, "*.png").Length > 0, 5000);
                         sFile = Directory.Exists(Program.sRecordingLocation) ? Directory.GetFiles(Program.sRecordingLocation, "*.png").SingleOrDefault() : null;
                     }
@@ -80,16 +80,16 @@ namespace ScreenRecorder.Tests
         public void FullScreenButtonsAndPrtScSaveTheScreen()
         {
             Point pInside = new Point(oWindowBounds.X + 10, oWindowBounds.Y + 10);
-            Action<frmMain>[] aJobs =
+            Action<frmMain>[] aCaptures =
             {
                 oMain => Ui.Call(oMain, "btnFullscreen_Click", null, EventArgs.Empty),
                 oMain => Ui.Call(oMain, "btnFullScreenNoTaskbar_Click", null, EventArgs.Empty),
                 // The PrtSc hotkey shown under the full-screen button.
                 oMain => Ui.Call(oMain, "WndProc", Message.Create(oMain.Handle, 0x0312, new IntPtr(3), IntPtr.Zero))
             };
-            foreach (Action<frmMain> oJob in aJobs)
+            foreach (Action<frmMain> oCapture in aCaptures)
             {
-                Bitmap oPng = RunJob(oJob);
+                Bitmap oPng = RunCapture(oCapture);
                 Assert.Equal(Screen.PrimaryScreen.Bounds.Size, oPng.Size);
                 Assert.Equal(oColour.ToArgb(), oPng.GetPixel(pInside.X, pInside.Y).ToArgb());
                 Assert.NotEqual(oColour.ToArgb(), oPng.GetPixel(oWindowBounds.Right + 2, pInside.Y).ToArgb());
@@ -99,7 +99,7 @@ namespace ScreenRecorder.Tests
         [Fact]
         public void WindowPickedWithTheMouseIsSaved()
         {
-            AssertWholeWindow(RunJob(oMain =>
+            AssertWholeWindow(RunCapture(oMain =>
             {
                 Ui.Call(oMain, "btnWindow_Click", null, EventArgs.Empty);
                 Ui.Click(new Point(oWindowBounds.X + 50, oWindowBounds.Y + 50));
@@ -109,7 +109,7 @@ namespace ScreenRecorder.Tests
         [Fact]
         public void ActiveWindowIsSaved()
         {
-            AssertWholeWindow(RunJob(oMain =>
+            AssertWholeWindow(RunCapture(oMain =>
             {
                 Ui.Call(oMain, "btnActiveWindow_Click", null, EventArgs.Empty);
             }));
@@ -120,7 +120,7 @@ namespace ScreenRecorder.Tests
         {
             // Reaches past the window's right edge, so the file shows where it was cut.
             Rectangle oSelected = new Rectangle(oWindowBounds.X + 20, oWindowBounds.Y + 30, 300, 120);
-            Bitmap oPng = RunJob(oMain =>
+            Bitmap oPng = RunCapture(oMain =>
             {
                 // The picker is modal, so it is driven from a timer while ShowDialog waits.
                 Timer tmrPick = new Timer();
@@ -132,7 +132,7 @@ namespace ScreenRecorder.Tests
                     {
                         tmrPick.Stop();
                         // Dragged out with the pointer: the top-left corner, then the bottom-right one.
-                        Panel p = Ui.Get<Panel>(oPicker, "p");
+                        Panel p = Ui.Get<Panel>(oPicker, "pnlArea");
                         Point pCorner = Ui.Get<Label>(oPicker, "lblTopLeft").PointToScreen(new Point(4, 4));
                         Ui.Drag(pCorner, new Point(pCorner.X + oSelected.Left - p.Left, pCorner.Y + oSelected.Top - p.Top));
                         pCorner = Ui.Get<Label>(oPicker, "lblBottomRight").PointToScreen(new Point(4, 4));
@@ -153,12 +153,12 @@ namespace ScreenRecorder.Tests
         [Fact]
         public void ScrollingCaptureSavesThePickedWindow()
         {
-            AssertWholeWindow(RunJob(oMain =>
+            AssertWholeWindow(RunCapture(oMain =>
             {
                 Ui.Call(oMain, "btnCaptureScrolling_Click", null, EventArgs.Empty);
                 Ui.Click(new Point(oWindowBounds.X + 50, oWindowBounds.Y + 50));
                 Ui.WaitFor(() => Directory.Exists(Program.sRecordingLocation) && Directory.GetFiles(Program.sRecordingLocation, "*.png").Length > 0, 5000);
-                // The job saves a page every second until the program ends.
+                // The scrolling capture saves a page every second until the program ends.
                 Ui.Get<Timer>(oMain, "tmrscrollingwindow").Enabled = false;
             }));
         }
