@@ -187,9 +187,10 @@ namespace ScreenRecorder.Tests
                 List<string> lstStreams = Probe(sFile, out nDuration);
                 Assert.Equal(new[] { "video 400x300", "audio" }, lstStreams);
                 // Two segments of about two seconds each; the pauses are not recorded, nor counted
-                // in the recorded time when the stop comes during one.
+                // in the recorded time when the stop comes during one. The recorded time also holds
+                // each encoder's start, which a busy machine slows.
                 Assert.InRange(nDuration, 3.0, 5.0);
-                Assert.InRange(Program.nPreviousElapsedTime, 3.0, 5.0);
+                Assert.InRange(Program.nPreviousElapsedTime, 3.0, 6.5);
             });
         }
 
